@@ -1,0 +1,675 @@
+namespace P025.M030
+{
+    partial class F003
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.Windows.Forms.BindingSource bsMain = new System.Windows.Forms.BindingSource();
+        private System.Windows.Forms.BindingSource bsDetail = new System.Windows.Forms.BindingSource();
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F003));
+            this.gc = new DevExpress.XtraGrid.GridControl();
+            this.gv_Main = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colSheetCode = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colSheetDate = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colStatusID = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.ricb_StatusID = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
+            this.colMakerName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colAuditorName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colPosName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colIsSelect2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.rick_IsSelect = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.colAccDate = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
+            this.btn_Cancel = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_Copy = new DevExpress.XtraEditors.SimpleButton();
+            this.pceb_PosName = new P001.M010.PopupContainerEditSearchBase();
+            this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
+            this.icbe_Status = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.txtSheetID = new DevExpress.XtraEditors.TextEdit();
+            this.de_EndDate = new DevExpress.XtraEditors.DateEdit();
+            this.de_StartDate = new DevExpress.XtraEditors.DateEdit();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl12 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.gc_Detail = new DevExpress.XtraGrid.GridControl();
+            this.gv_Detail = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colGCodeCode = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colGoodsName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colUnit = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.rite_Quantity = new P001.M080.RepositoryItemTextEditDecimal();
+            this.colShowOrder = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colIsSelect = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.rick_IsSelect2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.colRefCount = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colRefQunantity = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colRefCount3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colGoodsCode = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colSizeName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colRefSheetCode = new DevExpress.XtraGrid.Columns.GridColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dsEvent)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsImport)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gv_Main)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ricb_StatusID)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rick_IsSelect)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
+            this.panelControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pceb_PosName.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icbe_Status.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSheetID.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.de_EndDate.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.de_StartDate.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gc_Detail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gv_Detail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rite_Quantity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rick_IsSelect2)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gc
+            // 
+            this.gc.Dock = System.Windows.Forms.DockStyle.Top;
+            // 
+            // gc.EmbeddedNavigator
+            // 
+            this.gc.EmbeddedNavigator.Name = "";
+            this.gc.Location = new System.Drawing.Point(0, 56);
+            this.gc.MainView = this.gv_Main;
+            this.gc.Name = "gc";
+            this.gc.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.ricb_StatusID,
+            this.rick_IsSelect});
+            this.gc.Size = new System.Drawing.Size(1011, 305);
+            this.gc.TabIndex = 12;
+            this.gc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gv_Main});
+            // 
+            // gv_Main
+            // 
+            this.gv_Main.Appearance.HeaderPanel.Options.UseTextOptions = true;
+            this.gv_Main.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gv_Main.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colSheetCode,
+            this.colSheetDate,
+            this.colStatusID,
+            this.colMakerName,
+            this.colAuditorName,
+            this.colPosName,
+            this.colIsSelect2,
+            this.colAccDate});
+            this.gv_Main.GridControl = this.gc;
+            this.gv_Main.Images = this.imageList1;
+            this.gv_Main.Name = "gv_Main";
+            this.gv_Main.OptionsSelection.InvertSelection = true;
+            this.gv_Main.OptionsView.ShowDetailButtons = false;
+            this.gv_Main.OptionsView.ShowGroupPanel = false;
+            this.gv_Main.OptionsView.ShowIndicator = false;
+            this.gv_Main.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gv_Main_CustomDrawCell);
+            // 
+            // colSheetCode
+            // 
+            this.colSheetCode.Caption = "编号";
+            this.colSheetCode.FieldName = "SheetCode";
+            this.colSheetCode.Name = "colSheetCode";
+            this.colSheetCode.OptionsColumn.AllowEdit = false;
+            this.colSheetCode.Visible = true;
+            this.colSheetCode.VisibleIndex = 1;
+            this.colSheetCode.Width = 149;
+            // 
+            // colSheetDate
+            // 
+            this.colSheetDate.Caption = "制单日期";
+            this.colSheetDate.FieldName = "SheetDate";
+            this.colSheetDate.Name = "colSheetDate";
+            this.colSheetDate.OptionsColumn.AllowEdit = false;
+            this.colSheetDate.Visible = true;
+            this.colSheetDate.VisibleIndex = 2;
+            this.colSheetDate.Width = 149;
+            // 
+            // colStatusID
+            // 
+            this.colStatusID.Caption = "状态";
+            this.colStatusID.ColumnEdit = this.ricb_StatusID;
+            this.colStatusID.FieldName = "StatusID";
+            this.colStatusID.Name = "colStatusID";
+            this.colStatusID.OptionsColumn.AllowEdit = false;
+            this.colStatusID.Visible = true;
+            this.colStatusID.VisibleIndex = 4;
+            this.colStatusID.Width = 136;
+            // 
+            // ricb_StatusID
+            // 
+            this.ricb_StatusID.AutoHeight = false;
+            this.ricb_StatusID.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.ricb_StatusID.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("活动", 0, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("已过账", 1, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("已取消", 2, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("非活动", 3, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("过帐发出", 4, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("撤消过帐发出", 5, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("过帐失败", 6, -1)});
+            this.ricb_StatusID.Name = "ricb_StatusID";
+            // 
+            // colMakerName
+            // 
+            this.colMakerName.Caption = "制单人";
+            this.colMakerName.FieldName = "MakerName";
+            this.colMakerName.Name = "colMakerName";
+            this.colMakerName.OptionsColumn.AllowEdit = false;
+            this.colMakerName.Visible = true;
+            this.colMakerName.VisibleIndex = 5;
+            this.colMakerName.Width = 136;
+            // 
+            // colAuditorName
+            // 
+            this.colAuditorName.Caption = "审核人";
+            this.colAuditorName.FieldName = "AuditorName";
+            this.colAuditorName.Name = "colAuditorName";
+            this.colAuditorName.OptionsColumn.AllowEdit = false;
+            this.colAuditorName.Visible = true;
+            this.colAuditorName.VisibleIndex = 6;
+            this.colAuditorName.Width = 136;
+            // 
+            // colPosName
+            // 
+            this.colPosName.Caption = "要货门店";
+            this.colPosName.FieldName = "PosName";
+            this.colPosName.Name = "colPosName";
+            this.colPosName.OptionsColumn.AllowEdit = false;
+            this.colPosName.Visible = true;
+            this.colPosName.VisibleIndex = 7;
+            this.colPosName.Width = 141;
+            // 
+            // colIsSelect2
+            // 
+            this.colIsSelect2.ColumnEdit = this.rick_IsSelect;
+            this.colIsSelect2.FieldName = "IsSelect";
+            this.colIsSelect2.ImageIndex = 0;
+            this.colIsSelect2.Name = "colIsSelect2";
+            this.colIsSelect2.OptionsColumn.AllowSize = false;
+            this.colIsSelect2.OptionsColumn.FixedWidth = true;
+            this.colIsSelect2.Visible = true;
+            this.colIsSelect2.VisibleIndex = 0;
+            this.colIsSelect2.Width = 30;
+            // 
+            // rick_IsSelect
+            // 
+            this.rick_IsSelect.AutoHeight = false;
+            this.rick_IsSelect.Name = "rick_IsSelect";
+            // 
+            // colAccDate
+            // 
+            this.colAccDate.Caption = "过账日期";
+            this.colAccDate.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
+            this.colAccDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colAccDate.FieldName = "AccDate";
+            this.colAccDate.Name = "colAccDate";
+            this.colAccDate.OptionsColumn.ReadOnly = true;
+            this.colAccDate.Visible = true;
+            this.colAccDate.VisibleIndex = 3;
+            this.colAccDate.Width = 130;
+            // 
+            // imageList1
+            // 
+            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.TransparentColor = System.Drawing.Color.Magenta;
+            this.imageList1.Images.SetKeyName(0, "");
+            // 
+            // panelControl2
+            // 
+            this.panelControl2.Controls.Add(this.btn_Cancel);
+            this.panelControl2.Controls.Add(this.btn_Copy);
+            this.panelControl2.Controls.Add(this.pceb_PosName);
+            this.panelControl2.Controls.Add(this.labelControl10);
+            this.panelControl2.Controls.Add(this.icbe_Status);
+            this.panelControl2.Controls.Add(this.txtSheetID);
+            this.panelControl2.Controls.Add(this.de_EndDate);
+            this.panelControl2.Controls.Add(this.de_StartDate);
+            this.panelControl2.Controls.Add(this.labelControl1);
+            this.panelControl2.Controls.Add(this.labelControl12);
+            this.panelControl2.Controls.Add(this.labelControl11);
+            this.panelControl2.Controls.Add(this.labelControl4);
+            this.panelControl2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl2.Location = new System.Drawing.Point(0, 0);
+            this.panelControl2.Name = "panelControl2";
+            this.panelControl2.Size = new System.Drawing.Size(1011, 56);
+            this.panelControl2.TabIndex = 11;
+            this.panelControl2.Text = "panelControl2";
+            // 
+            // btn_Cancel
+            // 
+            this.btn_Cancel.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.btn_Cancel.Appearance.Options.UseFont = true;
+            this.btn_Cancel.Location = new System.Drawing.Point(870, 8);
+            this.btn_Cancel.Name = "btn_Cancel";
+            this.btn_Cancel.Size = new System.Drawing.Size(85, 44);
+            this.btn_Cancel.TabIndex = 85;
+            this.btn_Cancel.Text = "返回";
+            // 
+            // btn_Copy
+            // 
+            this.btn_Copy.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.btn_Copy.Appearance.Options.UseFont = true;
+            this.btn_Copy.Location = new System.Drawing.Point(778, 8);
+            this.btn_Copy.Name = "btn_Copy";
+            this.btn_Copy.Size = new System.Drawing.Size(85, 44);
+            this.btn_Copy.TabIndex = 84;
+            this.btn_Copy.Text = "复制";
+            this.btn_Copy.Click += new System.EventHandler(this.btn_Copy_Click);
+            // 
+            // pceb_PosName
+            // 
+            this.pceb_PosName.DataMember = "";
+            this.pceb_PosName.DisplayMember = "";
+            this.pceb_PosName.FieldsList = null;
+            this.pceb_PosName.FilterString = "";
+            this.pceb_PosName.InitDataSet = null;
+            this.pceb_PosName.Location = new System.Drawing.Point(608, 5);
+            this.pceb_PosName.Name = "pceb_PosName";
+            this.pceb_PosName.PopupTypeStyle = P001.M010.PopupType.SingleSelectPopup;
+            this.pceb_PosName.Properties.AppearanceDisabled.BackColor = System.Drawing.Color.White;
+            this.pceb_PosName.Properties.AppearanceDisabled.ForeColor = System.Drawing.Color.Black;
+            this.pceb_PosName.Properties.AppearanceDisabled.Options.UseBackColor = true;
+            this.pceb_PosName.Properties.AppearanceDisabled.Options.UseForeColor = true;
+            this.pceb_PosName.Properties.AppearanceReadOnly.BackColor = System.Drawing.Color.White;
+            this.pceb_PosName.Properties.AppearanceReadOnly.ForeColor = System.Drawing.Color.Black;
+            this.pceb_PosName.Properties.AppearanceReadOnly.Options.UseBackColor = true;
+            this.pceb_PosName.Properties.AppearanceReadOnly.Options.UseForeColor = true;
+            this.pceb_PosName.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.pceb_PosName.Properties.PopupSizeable = false;
+            this.pceb_PosName.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.DoubleClick;
+            this.pceb_PosName.Properties.ShowPopupCloseButton = false;
+            this.pceb_PosName.Properties.ShowPopupShadow = false;
+            this.pceb_PosName.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.pceb_PosName.Size = new System.Drawing.Size(150, 21);
+            this.pceb_PosName.TabIndex = 34;
+            this.pceb_PosName.ValueList = ((System.Collections.Hashtable)(resources.GetObject("pceb_PosName.ValueList")));
+            this.pceb_PosName.WhereString = "";
+            // 
+            // labelControl10
+            // 
+            this.labelControl10.Location = new System.Drawing.Point(547, 8);
+            this.labelControl10.Name = "labelControl10";
+            this.labelControl10.Size = new System.Drawing.Size(60, 14);
+            this.labelControl10.TabIndex = 33;
+            this.labelControl10.Text = "要货门店：";
+            // 
+            // icbe_Status
+            // 
+            this.icbe_Status.EditValue = 1;
+            this.icbe_Status.Location = new System.Drawing.Point(378, 5);
+            this.icbe_Status.Name = "icbe_Status";
+            this.icbe_Status.Properties.AppearanceDisabled.BackColor = System.Drawing.Color.White;
+            this.icbe_Status.Properties.AppearanceDisabled.ForeColor = System.Drawing.Color.Black;
+            this.icbe_Status.Properties.AppearanceDisabled.Options.UseBackColor = true;
+            this.icbe_Status.Properties.AppearanceDisabled.Options.UseForeColor = true;
+            this.icbe_Status.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.icbe_Status.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("全部", -1, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("已过账", 1, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("非活动", 3, -1)});
+            this.icbe_Status.Size = new System.Drawing.Size(150, 21);
+            this.icbe_Status.TabIndex = 27;
+            // 
+            // txtSheetID
+            // 
+            this.txtSheetID.Location = new System.Drawing.Point(127, 5);
+            this.txtSheetID.Name = "txtSheetID";
+            this.txtSheetID.Size = new System.Drawing.Size(150, 21);
+            this.txtSheetID.TabIndex = 14;
+            // 
+            // de_EndDate
+            // 
+            this.de_EndDate.EditValue = null;
+            this.de_EndDate.Location = new System.Drawing.Point(378, 29);
+            this.de_EndDate.Name = "de_EndDate";
+            this.de_EndDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.de_EndDate.Size = new System.Drawing.Size(150, 21);
+            this.de_EndDate.TabIndex = 7;
+            // 
+            // de_StartDate
+            // 
+            this.de_StartDate.EditValue = null;
+            this.de_StartDate.Location = new System.Drawing.Point(127, 30);
+            this.de_StartDate.Name = "de_StartDate";
+            this.de_StartDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.de_StartDate.Size = new System.Drawing.Size(150, 21);
+            this.de_StartDate.TabIndex = 7;
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Location = new System.Drawing.Point(312, 8);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(60, 14);
+            this.labelControl1.TabIndex = 6;
+            this.labelControl1.Text = "单据状态：";
+            // 
+            // labelControl12
+            // 
+            this.labelControl12.Location = new System.Drawing.Point(348, 32);
+            this.labelControl12.Name = "labelControl12";
+            this.labelControl12.Size = new System.Drawing.Size(24, 14);
+            this.labelControl12.TabIndex = 6;
+            this.labelControl12.Text = "到：";
+            // 
+            // labelControl11
+            // 
+            this.labelControl11.Location = new System.Drawing.Point(97, 33);
+            this.labelControl11.Name = "labelControl11";
+            this.labelControl11.Size = new System.Drawing.Size(24, 14);
+            this.labelControl11.TabIndex = 6;
+            this.labelControl11.Text = "从：";
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Location = new System.Drawing.Point(85, 8);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(36, 14);
+            this.labelControl4.TabIndex = 6;
+            this.labelControl4.Text = "编号：";
+            // 
+            // gc_Detail
+            // 
+            this.gc_Detail.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // gc_Detail.EmbeddedNavigator
+            // 
+            this.gc_Detail.EmbeddedNavigator.Name = "";
+            this.gc_Detail.Location = new System.Drawing.Point(0, 361);
+            this.gc_Detail.MainView = this.gv_Detail;
+            this.gc_Detail.Name = "gc_Detail";
+            this.gc_Detail.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.rite_Quantity,
+            this.rick_IsSelect2});
+            this.gc_Detail.Size = new System.Drawing.Size(1011, 241);
+            this.gc_Detail.TabIndex = 19;
+            this.gc_Detail.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gv_Detail});
+            // 
+            // gv_Detail
+            // 
+            this.gv_Detail.Appearance.HeaderPanel.Options.UseTextOptions = true;
+            this.gv_Detail.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gv_Detail.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colGCodeCode,
+            this.colGoodsName,
+            this.colUnit,
+            this.gridColumn1,
+            this.colShowOrder,
+            this.colIsSelect,
+            this.colRefCount,
+            this.colRefQunantity,
+            this.colRefCount3,
+            this.colGoodsCode,
+            this.colSizeName,
+            this.colRefSheetCode});
+            this.gv_Detail.GridControl = this.gc_Detail;
+            this.gv_Detail.Images = this.imageList1;
+            this.gv_Detail.Name = "gv_Detail";
+            this.gv_Detail.OptionsNavigation.EnterMoveNextColumn = true;
+            this.gv_Detail.OptionsSelection.InvertSelection = true;
+            this.gv_Detail.OptionsView.ShowDetailButtons = false;
+            this.gv_Detail.OptionsView.ShowGroupPanel = false;
+            this.gv_Detail.OptionsView.ShowIndicator = false;
+            this.gv_Detail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gv_Detail_CustomDrawCell);
+            // 
+            // colGCodeCode
+            // 
+            this.colGCodeCode.Caption = "条码";
+            this.colGCodeCode.FieldName = "GCodeCode";
+            this.colGCodeCode.Name = "colGCodeCode";
+            this.colGCodeCode.OptionsColumn.AllowEdit = false;
+            this.colGCodeCode.Visible = true;
+            this.colGCodeCode.VisibleIndex = 2;
+            this.colGCodeCode.Width = 116;
+            // 
+            // colGoodsName
+            // 
+            this.colGoodsName.Caption = "描述";
+            this.colGoodsName.FieldName = "GoodsName";
+            this.colGoodsName.Name = "colGoodsName";
+            this.colGoodsName.OptionsColumn.AllowEdit = false;
+            this.colGoodsName.Visible = true;
+            this.colGoodsName.VisibleIndex = 5;
+            this.colGoodsName.Width = 235;
+            // 
+            // colUnit
+            // 
+            this.colUnit.Caption = "单位";
+            this.colUnit.FieldName = "Unit";
+            this.colUnit.Name = "colUnit";
+            this.colUnit.OptionsColumn.AllowEdit = false;
+            this.colUnit.OptionsColumn.AllowSize = false;
+            this.colUnit.OptionsColumn.FixedWidth = true;
+            this.colUnit.Visible = true;
+            this.colUnit.VisibleIndex = 6;
+            // 
+            // gridColumn1
+            // 
+            this.gridColumn1.Caption = "数量";
+            this.gridColumn1.ColumnEdit = this.rite_Quantity;
+            this.gridColumn1.FieldName = "ConfirmQuantity";
+            this.gridColumn1.Name = "gridColumn1";
+            this.gridColumn1.OptionsColumn.AllowEdit = false;
+            this.gridColumn1.OptionsColumn.AllowSize = false;
+            this.gridColumn1.OptionsColumn.FixedWidth = true;
+            this.gridColumn1.Visible = true;
+            this.gridColumn1.VisibleIndex = 7;
+            this.gridColumn1.Width = 100;
+            // 
+            // rite_Quantity
+            // 
+            this.rite_Quantity.Appearance.Options.UseTextOptions = true;
+            this.rite_Quantity.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.rite_Quantity.AutoHeight = false;
+            this.rite_Quantity.DecimalType = "";
+            this.rite_Quantity.Dot = -1;
+            this.rite_Quantity.Mask.EditMask = "f2";
+            this.rite_Quantity.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.rite_Quantity.Mask.UseMaskAsDisplayFormat = true;
+            this.rite_Quantity.MaskType = "f";
+            this.rite_Quantity.Name = "rite_Quantity";
+            this.rite_Quantity.Rounding = "A";
+            // 
+            // colShowOrder
+            // 
+            this.colShowOrder.Caption = "序号";
+            this.colShowOrder.FieldName = "ShowOrder";
+            this.colShowOrder.Name = "colShowOrder";
+            this.colShowOrder.OptionsColumn.AllowEdit = false;
+            this.colShowOrder.Visible = true;
+            this.colShowOrder.VisibleIndex = 1;
+            this.colShowOrder.Width = 71;
+            // 
+            // colIsSelect
+            // 
+            this.colIsSelect.ColumnEdit = this.rick_IsSelect2;
+            this.colIsSelect.FieldName = "IsSelect";
+            this.colIsSelect.ImageIndex = 0;
+            this.colIsSelect.Name = "colIsSelect";
+            this.colIsSelect.OptionsColumn.AllowSize = false;
+            this.colIsSelect.OptionsColumn.FixedWidth = true;
+            this.colIsSelect.Visible = true;
+            this.colIsSelect.VisibleIndex = 0;
+            this.colIsSelect.Width = 30;
+            // 
+            // rick_IsSelect2
+            // 
+            this.rick_IsSelect2.AutoHeight = false;
+            this.rick_IsSelect2.Name = "rick_IsSelect2";
+            // 
+            // colRefCount
+            // 
+            this.colRefCount.Caption = "引用次数";
+            this.colRefCount.FieldName = "RefCount";
+            this.colRefCount.Name = "colRefCount";
+            this.colRefCount.OptionsColumn.AllowEdit = false;
+            this.colRefCount.OptionsColumn.AllowSize = false;
+            this.colRefCount.OptionsColumn.FixedWidth = true;
+            this.colRefCount.Visible = true;
+            this.colRefCount.VisibleIndex = 8;
+            this.colRefCount.Width = 100;
+            // 
+            // colRefQunantity
+            // 
+            this.colRefQunantity.Caption = "引用数量";
+            this.colRefQunantity.ColumnEdit = this.rite_Quantity;
+            this.colRefQunantity.FieldName = "RefQuantity";
+            this.colRefQunantity.Name = "colRefQunantity";
+            this.colRefQunantity.OptionsColumn.AllowEdit = false;
+            this.colRefQunantity.OptionsColumn.AllowSize = false;
+            this.colRefQunantity.OptionsColumn.FixedWidth = true;
+            this.colRefQunantity.Visible = true;
+            this.colRefQunantity.VisibleIndex = 9;
+            this.colRefQunantity.Width = 100;
+            // 
+            // colRefCount3
+            // 
+            this.colRefCount3.Caption = "本次引用数量";
+            this.colRefCount3.ColumnEdit = this.rite_Quantity;
+            this.colRefCount3.FieldName = "RefQuantityTemp";
+            this.colRefCount3.Name = "colRefCount3";
+            this.colRefCount3.OptionsColumn.AllowSize = false;
+            this.colRefCount3.OptionsColumn.FixedWidth = true;
+            this.colRefCount3.Visible = true;
+            this.colRefCount3.VisibleIndex = 11;
+            this.colRefCount3.Width = 100;
+            // 
+            // colGoodsCode
+            // 
+            this.colGoodsCode.Caption = "款号";
+            this.colGoodsCode.FieldName = "GoodsCode";
+            this.colGoodsCode.Name = "colGoodsCode";
+            this.colGoodsCode.OptionsColumn.AllowEdit = false;
+            this.colGoodsCode.OptionsColumn.ReadOnly = true;
+            this.colGoodsCode.Visible = true;
+            this.colGoodsCode.VisibleIndex = 3;
+            // 
+            // colSizeName
+            // 
+            this.colSizeName.Caption = "尺寸";
+            this.colSizeName.FieldName = "SizeName";
+            this.colSizeName.Name = "colSizeName";
+            this.colSizeName.OptionsColumn.AllowEdit = false;
+            this.colSizeName.OptionsColumn.ReadOnly = true;
+            this.colSizeName.Visible = true;
+            this.colSizeName.VisibleIndex = 4;
+            // 
+            // colRefSheetCode
+            // 
+            this.colRefSheetCode.Caption = "引用单据";
+            this.colRefSheetCode.FieldName = "RefSheetCode";
+            this.colRefSheetCode.Name = "colRefSheetCode";
+            this.colRefSheetCode.Visible = true;
+            this.colRefSheetCode.VisibleIndex = 10;
+            // 
+            // F003
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.ClientSize = new System.Drawing.Size(1011, 602);
+            this.Controls.Add(this.gc_Detail);
+            this.Controls.Add(this.gc);
+            this.Controls.Add(this.panelControl2);
+            this.Name = "F003";
+            ((System.ComponentModel.ISupportInitialize)(this.dsEvent)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsImport)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gv_Main)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ricb_StatusID)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rick_IsSelect)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();
+            this.panelControl2.ResumeLayout(false);
+            this.panelControl2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pceb_PosName.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icbe_Status.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSheetID.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.de_EndDate.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.de_StartDate.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gc_Detail)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gv_Detail)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rite_Quantity)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rick_IsSelect2)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+        private DevExpress.XtraGrid.GridControl gc;
+        private DevExpress.XtraGrid.Views.Grid.GridView gv_Main;
+        private DevExpress.XtraGrid.Columns.GridColumn colSheetCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colSheetDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colStatusID;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox ricb_StatusID;
+        private DevExpress.XtraGrid.Columns.GridColumn colMakerName;
+        private DevExpress.XtraGrid.Columns.GridColumn colAuditorName;
+        private DevExpress.XtraEditors.PanelControl panelControl2;
+        private DevExpress.XtraGrid.Columns.GridColumn colPosName;
+        private P001.M010.PopupContainerEditSearchBase pceb_PosName;
+        private DevExpress.XtraEditors.LabelControl labelControl10;
+        private DevExpress.XtraGrid.GridControl gc_Detail;
+        private DevExpress.XtraGrid.Views.Grid.GridView gv_Detail;
+        private DevExpress.XtraGrid.Columns.GridColumn colGCodeCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsName;
+        private DevExpress.XtraGrid.Columns.GridColumn colUnit;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
+        private DevExpress.XtraGrid.Columns.GridColumn colShowOrder;
+        private DevExpress.XtraGrid.Columns.GridColumn colIsSelect;
+        private DevExpress.XtraGrid.Columns.GridColumn colRefCount;
+        private DevExpress.XtraGrid.Columns.GridColumn colRefQunantity;
+        private DevExpress.XtraGrid.Columns.GridColumn colRefCount3;
+        private DevExpress.XtraGrid.Columns.GridColumn colIsSelect2;
+        private System.Windows.Forms.ImageList imageList1;
+        private DevExpress.XtraEditors.SimpleButton btn_Cancel;
+        private DevExpress.XtraEditors.SimpleButton btn_Copy;
+        private DevExpress.XtraEditors.ImageComboBoxEdit icbe_Status;
+        private DevExpress.XtraEditors.TextEdit txtSheetID;
+        private DevExpress.XtraEditors.DateEdit de_EndDate;
+        private DevExpress.XtraEditors.DateEdit de_StartDate;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.LabelControl labelControl12;
+        private DevExpress.XtraEditors.LabelControl labelControl11;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private P001.M080.RepositoryItemTextEditDecimal rite_Quantity;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colSizeName;
+        private DevExpress.XtraGrid.Columns.GridColumn colRefSheetCode;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit rick_IsSelect;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit rick_IsSelect2;
+        private DevExpress.XtraGrid.Columns.GridColumn colAccDate;
+
+
+    }
+}
