@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ClientSys;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using DevReport;
 using ClientUtility;
 using P001.M010;

@@ -20,7 +20,7 @@ namespace P105.M040
         private BindingSource bsHeader = null;
         private BindingSource bsRange = null;
         private DataSet ds = null;
-        private F001 frm = null;
+        private P001.M070.F001 frm = null;
         Hashtable htRang = new Hashtable();
         private MessageBoxForm msgForm = null;
         #endregion
@@ -279,11 +279,11 @@ namespace P105.M040
                     ht.Add(temprow["ENName"].ToString() ,temprow["CHName"]);
                 }
 
-                frm = (F001)SheetManage.CreateInstance("P001.DLL", "P001.M070.F001", new object[] { ht });
+                frm = (P001.M070.F001)SheetManage.CreateInstance("P001.DLL", "P001.M070.F001", new object[] { ht });
 
                 if (frm != null)
                 {
-                    frm.importEvent += new F001.ImportEvent(importEvent);
+                    frm.importEvent += new P001.M070.F001.ImportEvent(importEvent);
                     frm.MdiParent = ClientSys.User.ParentForm;
                     frm.Show();
                 }

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using DevExpress.Data;
 using ClientSys;
 using P001;
@@ -14,7 +14,6 @@ using System.Windows.Forms.Layout;
 using P001.M080;
 using P105.M045;
 using RemotingUtility;
-using DeviceDriver.HX_IDEN;
 
 namespace P105.M045
 {
@@ -588,11 +587,11 @@ namespace P105.M045
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
-            this.txt_VCCardNum1 = new MIVETRO.PublicModule.TextEditEx();
-            this.txt_VCCardNum2 = new MIVETRO.PublicModule.TextEditEx();
-            this.txt_VCCardNum3 = new MIVETRO.PublicModule.TextEditEx();
-            this.txt_VCCardNum4 = new MIVETRO.PublicModule.TextEditEx();
-            this.txt_VCCardNum5 = new MIVETRO.PublicModule.TextEditEx();
+            this.txt_VCCardNum1 = new HX.PublicModule.TextEditEx();
+            this.txt_VCCardNum2 = new HX.PublicModule.TextEditEx();
+            this.txt_VCCardNum3 = new HX.PublicModule.TextEditEx();
+            this.txt_VCCardNum4 = new HX.PublicModule.TextEditEx();
+            this.txt_VCCardNum5 = new HX.PublicModule.TextEditEx();
             this.label3 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.btn_ReadCard = new DevExpress.XtraEditors.SimpleButton();

@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using HX.PublicModule;
-using DeviceDriver;
 using RemotingUtility;
 using DevReport;
 using Label = System.Windows.Forms.Label;

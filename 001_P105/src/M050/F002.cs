@@ -23,7 +23,7 @@ namespace P105.M050
 		public static RefreshForm RefreshFormEvent;
 		#region 变量
 		//外挂模块实现类
-		private F002C000 CurrentModule = null;
+		private Promotions.Coupons.CouponBaseControl CurrentModule = null;
         /// <summary>
         /// Holds "True" or "False" as text, from comparing the voucher's LocID with the user's
         /// location. Edit and action rights all require "True".
@@ -318,7 +318,7 @@ namespace P105.M050
             }
             // The module shares this form's binding sources and dataset, so its edits land in the
             // same rows this form saves.
-            this.CurrentModule = new P105.M050.F002C001(this.bsMain,this.bsRange,ds);
+            this.CurrentModule = new Promotions.Coupons.CouponRangeControl(this.bsMain,this.bsRange,ds);
             
             this.gcContainer.Controls.Add(CurrentModule);
             
@@ -326,8 +326,8 @@ namespace P105.M050
             if (this.CurrentModule != null)
             {
                 //注册【DataSetChangeEvent】事件
-                this.CurrentModule.DataSetChangeEvent += new P105.M050.F002C000.DataSetChange(DataSetChangeEvent);
-                this.CurrentModule.SaveDateEvent += new P105.M050.F002C000.SaveEvent(SaveEvent);
+                this.CurrentModule.DataSetChangeEvent += new Promotions.Coupons.CouponBaseControl.DataSetChange(DataSetChangeEvent);
+                this.CurrentModule.SaveDateEvent += new Promotions.Coupons.CouponBaseControl.SaveEvent(SaveEvent);
             }
         }
 

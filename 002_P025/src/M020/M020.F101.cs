@@ -18,7 +18,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace P025.M020
 {
-	public class F101 : MIVETRO.PublicModule.FormBillEdit
+	public class F101 : HX.PublicModule.FormBillEdit
 	{
 		private DevExpress.XtraEditors.LabelControl labelControl7;
 		private DevExpress.XtraEditors.TextEdit txtConfirmRemark;
@@ -41,9 +41,9 @@ namespace P025.M020
 		private DevExpress.XtraEditors.ButtonEdit txt_SheetCode;
 		private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand2;
 		private DevExpress.XtraEditors.TextEdit txt_Description;
-		private MIVETRO.PublicModule.TextEditEx txt_SheetPropertyName;
-		private MIVETRO.PublicModule.TextEditEx txt_StoName;
-		private MIVETRO.PublicModule.TextEditEx txt_MoveTypeID;
+		private HX.PublicModule.TextEditEx txt_SheetPropertyName;
+		private HX.PublicModule.TextEditEx txt_StoName;
+		private HX.PublicModule.TextEditEx txt_MoveTypeID;
 		private DevExpress.XtraGrid.GridControl gc_Detail;
 		private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gv_Detail;
 		private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand1;
@@ -283,12 +283,12 @@ namespace P025.M020
 			this.icbe_LogisticsStatusID.DataBindings.Add(new Binding("EditValue",bsMain,"LogisticsStatusID",true));
 			this.txtConfirmRemark.DataBindings.Add(new Binding("Text",bsMain,"ConfirmRemark",true));
 
-            dictSMI["HelpCode"] = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.Goods, bsDetail, bsMain);
-            dictSMI["ColorHelpCode"] = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.Color, bsDetail, bsMain);
-            dictSMI["WarehouseName"] = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.Warehouse, bsDetail, bsMain);
-            this.txt_MoveTypeID.SDI = new MIVETRO.PublicModule.SelectDataInfo(new MIVETRO.PublicModule.SelectModulesInfo("选择移动类型", "BMD_MoveType", "Select ID,Code,Name,IsInOut from BMD_MoveType ", " where IsDeleted = 0 and isInOut =1", "", new string[] { "Code:代码", "Name:名称" }, new string[] { "ID:MoveTypeID", "Code:MoveTypeCode", "Name:MoveTypeName" }), bsMain);
-			this.txt_SheetPropertyName.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.SheetProperty, bsMain, "");
-			this.txt_StoName.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.Storage, bsMain, "");
+            dictSMI["HelpCode"] = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.Goods, bsDetail, bsMain);
+            dictSMI["ColorHelpCode"] = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.Color, bsDetail, bsMain);
+            dictSMI["WarehouseName"] = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.Warehouse, bsDetail, bsMain);
+            this.txt_MoveTypeID.SDI = new HX.PublicModule.SelectDataInfo(new HX.PublicModule.SelectModulesInfo("选择移动类型", "BMD_MoveType", "Select ID,Code,Name,IsInOut from BMD_MoveType ", " where IsDeleted = 0 and isInOut =1", "", new string[] { "Code:代码", "Name:名称" }, new string[] { "ID:MoveTypeID", "Code:MoveTypeCode", "Name:MoveTypeName" }), bsMain);
+			this.txt_SheetPropertyName.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.SheetProperty, bsMain, "");
+			this.txt_StoName.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.Storage, bsMain, "");
 
 			// The same option 1027 decides whether the bin column is shown.
 			this.gridBand17.Visible = ClientUtility.SysOptionManage.GetStringOption("1027").ToLower() == "y";
@@ -1079,9 +1079,9 @@ where BMT_OtherInSizeDetail.SheetID={0} order by BMT_OtherInSizeDetail.ShowOrder
             this.txt_SheetCode = new DevExpress.XtraEditors.ButtonEdit();
             this.gridBand2 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.txt_Description = new DevExpress.XtraEditors.TextEdit();
-            this.txt_StoName = new MIVETRO.PublicModule.TextEditEx();
-            this.txt_MoveTypeID = new MIVETRO.PublicModule.TextEditEx();
-            this.txt_SheetPropertyName = new MIVETRO.PublicModule.TextEditEx();
+            this.txt_StoName = new HX.PublicModule.TextEditEx();
+            this.txt_MoveTypeID = new HX.PublicModule.TextEditEx();
+            this.txt_SheetPropertyName = new HX.PublicModule.TextEditEx();
             this.gc_Detail = new DevExpress.XtraGrid.GridControl();
             this.gv_Detail = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.gridBand1 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();

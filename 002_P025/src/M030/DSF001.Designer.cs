@@ -399,19 +399,19 @@ namespace P025.M030 {
             private global::System.Data.DataColumn columnIsTransfer;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public event BMT_MoveRequestSheetRowChangeEventHandler BMT_MoveRequestSheetRowChanging;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public event BMT_MoveRequestSheetRowChangeEventHandler BMT_MoveRequestSheetRowChanged;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public event BMT_MoveRequestSheetRowChangeEventHandler BMT_MoveRequestSheetRowDeleting;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public event BMT_MoveRequestSheetRowChangeEventHandler BMT_MoveRequestSheetRowDeleted;
 
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]
@@ -1173,19 +1173,19 @@ namespace P025.M030 {
             private global::System.Data.DataColumn columnRetailAmount;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public event BMT_MoveRequestDetailRowChangeEventHandler BMT_MoveRequestDetailRowChanging;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public event BMT_MoveRequestDetailRowChangeEventHandler BMT_MoveRequestDetailRowChanged;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public event BMT_MoveRequestDetailRowChangeEventHandler BMT_MoveRequestDetailRowDeleting;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [method: global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public event BMT_MoveRequestDetailRowChangeEventHandler BMT_MoveRequestDetailRowDeleted;
 
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "13.0.0.0")]

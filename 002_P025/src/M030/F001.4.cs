@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Common;
-using Common.P001_Message;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -17,8 +15,6 @@ using HX.PublicModule;
 using P001.M010;
 using P001.M020;
 using P001.M030;
-using P025.M030.M050.BL;
-using P025.M030.M060;
 
 namespace P025.M030
 {

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using ClientUtility;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using P001.M010;
 
 namespace P025.M030

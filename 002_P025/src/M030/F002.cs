@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace P025.M030
 {
-    public partial class F002 : MIVETRO.PublicModule.FormBase
+    public partial class F002 : HX.PublicModule.FormBase
     {
         #region 定义变量
         BindingSource bsMain = new BindingSource();//单据主表

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using System.Collections;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using System.Data;
 using DevExpress.XtraEditors;
 using ClientUtility;
@@ -10,7 +10,7 @@ using ClientSys;
 using P001.M070;
 namespace P025.M030
 {
-    public partial class F001 : MIVETRO.PublicModule.FormBase
+    public partial class F001 : HX.PublicModule.FormBase
     {
         #region 表头
         private void btn_OK_Click(object sender, EventArgs e)		//过账
@@ -711,10 +711,10 @@ namespace P025.M030
             // Copying is offered only when DataSetChange does not return 2.
             if (this.DataSetChange() != 2)
             {
-                MIVETRO.PublicModule.FormCopy formCopy = ClientUtility.SheetManage.CreateInstance("P025.DLL", "P025.M030.F003", null) as MIVETRO.PublicModule.FormCopy;
+                HX.PublicModule.FormCopy formCopy = ClientUtility.SheetManage.CreateInstance("P025.DLL", "P025.M030.F003", null) as HX.PublicModule.FormCopy;
                 if (formCopy != null)
                 {
-                    formCopy. SheetCopyEvent += new MIVETRO.PublicModule.FormCopy.SheetCopy(this.CopySheet);
+                    formCopy. SheetCopyEvent += new HX.PublicModule.FormCopy.SheetCopy(this.CopySheet);
                     formCopy. MdiParent = ClientSys.User.ParentForm;
                     formCopy. Show();
                 }

@@ -3,63 +3,14 @@ using System.Data;
 using System.Windows.Forms;
 using ClientSys;
 using ClientUtility;
-using Service.Interface;
-using Service.Interface.P002;
 using P001.M030;
 using DevExpress.XtraGrid.Columns;
 
 namespace P025.M040
 {
-    public class F001 : HX.PublicModule.FormBase
+    public partial class F001 : HX.PublicModule.FormBase
     {
         #region 定义
-        private DevExpress.XtraGrid.Views.Grid.GridView gv_Detail;
-        private DevExpress.XtraEditors.CheckEdit ce_IsComplete;
-        private DevExpress.XtraEditors.DateEdit de_PeriodDate;
-        private DevExpress.XtraEditors.DateEdit de_SheetDate;
-        private DevExpress.XtraEditors.TextEdit txt_YourRef;
-        private DevExpress.XtraEditors.TextEdit txt_MyRef;
-        private DevExpress.XtraEditors.TextEdit txt_Description;
-        private DevExpress.XtraEditors.TextEdit txt_Remark;
-        private DevExpress.XtraGrid.Columns.GridColumn colGCodeCode;
-        private DevExpress.XtraGrid.Columns.GridColumn colDiscount;
-        private DevExpress.XtraGrid.Columns.GridColumn colQuantity;
-        private DevExpress.XtraGrid.Columns.GridColumn colDiscPrice;
-        private DevExpress.XtraGrid.Columns.GridColumn colAmount;
-        private DevExpress.XtraEditors.TextEdit txt_Address;
-        private P001.M010.PopupContainerEditBase pceb_ReasonName;
-        private P001.M010.PopupContainerEditBase pceb_ReceiveStorageName;
-        private P001.M010.PopupContainerEditBase pceb_SendStorageName;
-        private P001.M030.RepositoryItemButtonEditBase popbtn_GCodeCode;
-        private DevExpress.XtraEditors.SimpleButton btn_Clear;
-        private DevExpress.XtraEditors.SimpleButton btn_DeleteZero;
-        private DevExpress.XtraEditors.SimpleButton btn_ResetNO;
-        private DevExpress.XtraEditors.SimpleButton btn_SendFromSto;
-        private DevExpress.XtraEditors.SimpleButton btn_SendFromCase;
-        private DevExpress.XtraEditors.SimpleButton btn_SendFromGoods;
-        private DevExpress.XtraEditors.SimpleButton btn_Copy;
-        private DevExpress.XtraEditors.SimpleButton btn_Cancel;
-        private DevExpress.XtraEditors.SimpleButton btn_Print;
-        private DevExpress.XtraEditors.SimpleButton btn_UndoCancel;
-        private DevExpress.XtraEditors.SimpleButton btn_UndoOK;
-        private DevExpress.XtraEditors.SimpleButton btn_OK;
-        private DevExpress.XtraEditors.SimpleButton btn_SizeView;
-        private DevExpress.XtraEditors.SimpleButton btn_Init3PL;
-        private DevExpress.XtraEditors.SimpleButton btn_3PL;
-        private DevExpress.XtraEditors.SimpleButton btn_3PLOK;
-        private DevExpress.XtraEditors.SimpleButton btn_Discount;
-        private DevExpress.XtraEditors.SimpleButton btn_Batch;
-        private DevExpress.XtraEditors.SimpleButton btnDocPrint;
-        private DevExpress.XtraEditors.SimpleButton btnPrintView;
-        private DevExpress.XtraEditors.TextEdit txtConfirmRemark;
-        private P001.M010.PopupContainerEditBase pceb_SheetProperty;
-        private P001.M010.PopupContainerEditBase pceb_ReceiveLoc;
-        private DevExpress.XtraEditors.CheckEdit ce_Send;
-
-        private bool flag = false;
-
-        private System.Windows.Forms.BindingSource bsMain;
-        private System.Windows.Forms.BindingSource bsDetail;
         #endregion
 
         #region Remoting获取错误信息方法
@@ -623,7 +574,6 @@ namespace P025.M040
         {
         }
         #region 打印处理
-        DevReport.MessageBoxForm_H msgForm;
 
         public override void Print()
         {

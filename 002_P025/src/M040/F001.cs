@@ -8,8 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using HXLoad = HX.PublicModule.PublicLoad;
-using HXDate = HX.PublicModule.PublicDate;
 using P001.M010;
 using P001.M030;
 using P001.M070;

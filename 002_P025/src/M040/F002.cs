@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace P025.M040
 {
-    public class F002 : MIVETRO.PublicModule.FormBase
+    public class F002 : HX.PublicModule.FormBase
     {
         private DSF001 dsTemp;
         private BindingSource bsTemp;

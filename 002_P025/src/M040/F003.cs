@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 using System.Collections.Concurrent;
 using P001.M010;
 using System.Data.SqlClient;
-using HX.PublicModule.BaseDataSet;
 
 namespace P025.M040
 {

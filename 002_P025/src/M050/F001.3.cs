@@ -16,7 +16,7 @@ namespace P025.M050
     /// <summary>
     /// 调拨接收维护
     /// </summary>
-    public partial class F001 : MIVETRO.PublicModule.FormBase
+    public partial class F001 : HX.PublicModule.FormBase
     {
         /// <summary>
         /// 检查数据合法性

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ClientUtility;
 using ClientSys;
 
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -22,7 +22,7 @@ using DevExpress.XtraPrinting;
 
 namespace P025.M050
 {
-    public partial class F001 : MIVETRO.PublicModule.FormBase
+    public partial class F001 : HX.PublicModule.FormBase
     {
         /// <summary>
         /// Builds the transfer form's layout. Each BeginInit or SuspendLayout pairs with an EndInit

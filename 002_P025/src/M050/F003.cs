@@ -18,7 +18,7 @@ namespace P025.M050
 	/// <summary>
 	/// F003:复制调拨发出单窗体
 	/// </summary>
-	public class F003 : MIVETRO.PublicModule.FormCopy
+	public class F003 : HX.PublicModule.FormCopy
 	{
 		private DevExpress.XtraGrid.GridControl gc;
 		private DevExpress.XtraGrid.Views.Grid.GridView gv_Main;

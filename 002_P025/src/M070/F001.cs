@@ -13,13 +13,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors.Controls;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using DevExpress.XtraGrid.Repository;
-using MIVETRO.PublicModule.PublicForm;
+using HX.PublicModule.PublicForm;
 
 namespace P025.M070
 {
-    public class F001 : MIVETRO.PublicModule.FormBillEdit
+    public class F001 : HX.PublicModule.FormBillEdit
     {
         private TextEdit txt_MakerName;
         private ImageComboBoxEdit icbe_Status;
@@ -34,7 +34,7 @@ namespace P025.M070
         private LabelControl labelControl16;
         private TextEdit txt_Remark;
         private LabelControl labelControl15;
-        private MIVETRO.PublicModule.TextEditEx txt_StoID;
+        private HX.PublicModule.TextEditEx txt_StoID;
         private LabelControl labelControl19;
         private SplitContainerControl splitContainerControl1;
         private GridControl gc_Detail;
@@ -823,7 +823,7 @@ namespace P025.M070
             this.labelControl16 = new DevExpress.XtraEditors.LabelControl();
             this.txt_Remark = new DevExpress.XtraEditors.TextEdit();
             this.labelControl15 = new DevExpress.XtraEditors.LabelControl();
-            this.txt_StoID = new MIVETRO.PublicModule.TextEditEx();
+            this.txt_StoID = new HX.PublicModule.TextEditEx();
             this.labelControl19 = new DevExpress.XtraEditors.LabelControl();
             this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
             this.gc_Detail = new DevExpress.XtraGrid.GridControl();

@@ -1,0 +1,122 @@
+using System;
+using System.Data;
+using System.Runtime.Serialization;
+
+namespace P025.M020
+{
+    /// <summary>
+    /// 25120 other goods-receipt sheet, size matrix (F101).
+    /// </summary>
+    [Serializable]
+    public partial class DSF101 : DataSet
+    {
+        public DSF101()
+        {
+            DataSetName = "DSF101";
+            DataTable t0 = Tables.Add("BMT_OtherInSizeSheet");
+            t0.Columns.Add("SheetID", typeof(int));
+            t0.Columns.Add("SheetCode", typeof(string));
+            t0.Columns.Add("SheetDate", typeof(DateTime));
+            t0.Columns.Add("AccDate", typeof(DateTime));
+            t0.Columns.Add("PeriodDate", typeof(DateTime));
+            t0.Columns.Add("MakerID", typeof(int));
+            t0.Columns.Add("MakerName", typeof(string));
+            t0.Columns.Add("AuditorID", typeof(int));
+            t0.Columns.Add("AuditorName", typeof(string));
+            t0.Columns.Add("SheetLocID", typeof(int));
+            t0.Columns.Add("StatusID", typeof(int));
+            t0.Columns.Add("PrintCount", typeof(int));
+            t0.Columns.Add("Remark", typeof(string));
+            t0.Columns.Add("ConfirmRemark", typeof(string));
+            t0.Columns.Add("SheetPropertyID", typeof(int));
+            t0.Columns.Add("SheetPropertyCode", typeof(string));
+            t0.Columns.Add("SheetPropertyName", typeof(string));
+            t0.Columns.Add("LogisticsStatusID", typeof(int));
+            t0.Columns.Add("Quantity", typeof(decimal));
+            t0.Columns.Add("Amount", typeof(decimal));
+            t0.Columns.Add("StoID", typeof(int));
+            t0.Columns.Add("StoCode", typeof(string));
+            t0.Columns.Add("StoName", typeof(string));
+            t0.Columns.Add("MoveTypeID", typeof(int));
+            t0.Columns.Add("MoveTypeCode", typeof(string));
+            t0.Columns.Add("MoveTypeName", typeof(string));
+            t0.Columns.Add("Description", typeof(string));
+            t0.Columns.Add("IsTransfer", typeof(bool));
+            t0.Columns["PrintCount"].DefaultValue = 0;
+            t0.Columns["SheetPropertyID"].DefaultValue = -1;
+            t0.Columns["IsTransfer"].DefaultValue = false;
+            t0.PrimaryKey = new DataColumn[] { t0.Columns["SheetID"] };
+            DataTable t1 = Tables.Add("BMT_OtherInSizeDetail");
+            t1.Columns.Add("SheetID", typeof(int));
+            t1.Columns.Add("DetailID", typeof(int));
+            t1.Columns.Add("ShowOrder", typeof(short));
+            t1.Columns.Add("GoodsGroupID", typeof(int));
+            t1.Columns.Add("GoodsGroupCode", typeof(string));
+            t1.Columns.Add("GoodsGroupName", typeof(string));
+            t1.Columns.Add("HelpCode", typeof(string));
+            t1.Columns.Add("ColorID", typeof(int));
+            t1.Columns.Add("ColorCode", typeof(string));
+            t1.Columns.Add("ColorName", typeof(string));
+            t1.Columns.Add("ColorHelpCode", typeof(string));
+            t1.Columns.Add("ColorGroupID", typeof(int));
+            t1.Columns.Add("SizeGroupID", typeof(int));
+            t1.Columns.Add("SizeName", typeof(string));
+            t1.Columns.Add("Unit", typeof(string));
+            t1.Columns.Add("RelID", typeof(int));
+            t1.Columns.Add("RelName", typeof(string));
+            t1.Columns.Add("F1", typeof(decimal));
+            t1.Columns.Add("F2", typeof(decimal));
+            t1.Columns.Add("F3", typeof(decimal));
+            t1.Columns.Add("F4", typeof(decimal));
+            t1.Columns.Add("F5", typeof(decimal));
+            t1.Columns.Add("F6", typeof(decimal));
+            t1.Columns.Add("F7", typeof(decimal));
+            t1.Columns.Add("F8", typeof(decimal));
+            t1.Columns.Add("F9", typeof(decimal));
+            t1.Columns.Add("F10", typeof(decimal));
+            t1.Columns.Add("F11", typeof(decimal));
+            t1.Columns.Add("F12", typeof(decimal));
+            t1.Columns.Add("F13", typeof(decimal));
+            t1.Columns.Add("F14", typeof(decimal));
+            t1.Columns.Add("F15", typeof(decimal));
+            t1.Columns.Add("F16", typeof(decimal));
+            t1.Columns.Add("F17", typeof(decimal));
+            t1.Columns.Add("F18", typeof(decimal));
+            t1.Columns.Add("F19", typeof(decimal));
+            t1.Columns.Add("F20", typeof(decimal));
+            t1.Columns.Add("Price", typeof(decimal));
+            t1.Columns.Add("Discount", typeof(decimal));
+            t1.Columns.Add("Remark", typeof(string));
+            t1.Columns.Add("RefSheetID", typeof(int));
+            t1.Columns.Add("RefSheetCode", typeof(string));
+            t1.Columns.Add("RefDetailID", typeof(int));
+            t1.Columns.Add("RefSheetTypeID", typeof(int));
+            t1.Columns.Add("RefCount", typeof(short));
+            t1.Columns.Add("RefQuantity", typeof(decimal));
+            t1.Columns.Add("BalQuantity", typeof(decimal));
+            t1.Columns.Add("BalPrice", typeof(decimal));
+            t1.Columns.Add("BuyPrice", typeof(decimal));
+            t1.Columns.Add("WarehouseID", typeof(int));
+            t1.Columns.Add("WarehouseName", typeof(string));
+            t1.Columns.Add("InPrice", typeof(decimal));
+            t1.Columns["Discount"].DefaultValue = 100m;
+            t1.Columns["RefSheetID"].DefaultValue = -1;
+            t1.Columns["RefSheetCode"].DefaultValue = "";
+            t1.Columns["RefDetailID"].DefaultValue = -1;
+            t1.Columns["RefSheetTypeID"].DefaultValue = -1;
+            t1.Columns["RefCount"].DefaultValue = (short)0;
+            t1.Columns["RefQuantity"].DefaultValue = 0m;
+            t1.Columns.Add("Quantity", typeof(decimal), "isnull(F1, 0)+isnull(F2, 0)+isnull(F3, 0)+isnull(F4, 0)+isnull(F5, 0)+isnull(F6, 0)+isnull(F7, 0)+isnull(F8, 0)+isnull(F9, 0)+isnull(F10, 0)+isnull(F11, 0)+isnull(F12, 0)+isnull(F13, 0)+isnull(F14, 0)+isnull(F15, 0)+isnull(F16, 0)+isnull(F17, 0)+isnull(F18, 0)+isnull(F19, 0)+isnull(F20, 0)");
+            t1.Columns.Add("DiscPrice", typeof(decimal), "Price*Discount/100");
+            t1.Columns.Add("Amount", typeof(decimal), "Price*Discount*Quantity/100");
+            t1.Columns.Add("BalAmount", typeof(decimal), "BalPrice*Quantity");
+            t1.PrimaryKey = new DataColumn[] { t1.Columns["DetailID"], t1.Columns["SheetID"] };
+            Relations.Add(new DataRelation("BMT_OtherInSizeSheet_BMT_OtherInSizeDetail", new DataColumn[] { t0.Columns["SheetID"] }, new DataColumn[] { t1.Columns["SheetID"] }, false));
+        }
+
+        protected DSF101(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+    }
+}
