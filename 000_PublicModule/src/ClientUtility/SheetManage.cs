@@ -54,13 +54,8 @@ namespace ClientUtility
             frm.Show();
         }
 
-        public static Form CreateInstance(string dllName, string typeName)
-        {
-            return CreateInstance(dllName, typeName, null);
-        }
-
         /// <summary>Creates typeName of the assembly dllName with the constructor matching args (none when null).</summary>
-        public static Form CreateInstance(string dllName, string typeName, object[] args)
+        public static Form CreateInstance(string dllName, string typeName, params object[] args)
         {
             Type type = GetType(typeName, dllName);
             try

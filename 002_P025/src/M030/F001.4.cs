@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevReport;
 using HX.PublicModule;
 using P001.M010;
-using P001.M020;
 using P001.M030;
 
 namespace P025.M030

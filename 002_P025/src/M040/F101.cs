@@ -10,6 +10,7 @@ namespace P025.M040
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
+    using ClientUtility;
     using HX.PublicModule;
     using P001.M010;
     using P001.M030;

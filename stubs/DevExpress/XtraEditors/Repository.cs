@@ -356,7 +356,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    internal static class RepositoryItemFactory
+    internal static partial class RepositoryItemFactory
     {
         public static RepositoryItem Create(string editorTypeName)
         {

@@ -51,19 +51,19 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
             if (kind == "xlsx")
             {
-                File.WriteAllBytes(filePath, ExportWriter.Xlsx(cols, texts, values));
+                File.WriteAllBytes(filePath, GridExportWriter.Xlsx(cols, texts, values));
                 return;
             }
             StringBuilder sb = new StringBuilder();
             if (kind == "csv" || kind == "text")
             {
                 List<string> line = new List<string>();
-                foreach (GridColumn c in cols) line.Add(ExportWriter.Field(c.GetCaption(), separator));
+                foreach (GridColumn c in cols) line.Add(GridExportWriter.Field(c.GetCaption(), separator));
                 sb.Append(string.Join(separator, line.ToArray())).Append("\r\n");
                 for (int h = 0; h < n; h++)
                 {
                     line.Clear();
-                    for (int i = 0; i < cols.Length; i++) line.Add(ExportWriter.Field(texts[h, i], separator));
+                    for (int i = 0; i < cols.Length; i++) line.Add(GridExportWriter.Field(texts[h, i], separator));
                     sb.Append(string.Join(separator, line.ToArray())).Append("\r\n");
                 }
             }
@@ -73,17 +73,17 @@ namespace DevExpress.XtraGrid.Views.Base
                     sb.Append("<html xmlns:o=\"urn:schemas-microsoft-com:office:office\" xmlns:x=\"urn:schemas-microsoft-com:office:excel\" xmlns=\"http://www.w3.org/TR/REC-html40\">");
                 else sb.Append("<html>");
                 sb.Append("<head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"><title>")
-                    .Append(ExportWriter.Xml(ViewCaption ?? "")).Append("</title></head><body><table border=\"1\" cellspacing=\"0\">\r\n<tr>");
-                foreach (GridColumn c in cols) sb.Append("<th>").Append(ExportWriter.Xml(c.GetCaption())).Append("</th>");
+                    .Append(GridExportWriter.Xml(ViewCaption ?? "")).Append("</title></head><body><table border=\"1\" cellspacing=\"0\">\r\n<tr>");
+                foreach (GridColumn c in cols) sb.Append("<th>").Append(GridExportWriter.Xml(c.GetCaption())).Append("</th>");
                 sb.Append("</tr>\r\n");
                 for (int h = 0; h < n; h++)
                 {
                     sb.Append("<tr>");
                     for (int i = 0; i < cols.Length; i++)
                     {
-                        bool number = ExportWriter.IsNumber(values[h, i]) && cols[i].ColumnEdit == null;
+                        bool number = GridExportWriter.IsNumber(values[h, i]) && cols[i].ColumnEdit == null;
                         sb.Append(number ? "<td align=\"right\">" : (kind == "xls" ? "<td style=\"mso-number-format:'\\@'\">" : "<td>"))
-                            .Append(ExportWriter.Xml(texts[h, i])).Append("</td>");
+                            .Append(GridExportWriter.Xml(texts[h, i])).Append("</td>");
                     }
                     sb.Append("</tr>\r\n");
                 }
@@ -94,7 +94,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>Helpers of the exports: CSV quoting and a minimal .xlsx package.</summary>
-    internal static class ExportWriter
+    public static partial class GridExportWriter
     {
         internal static string Field(string s, string separator)
         {

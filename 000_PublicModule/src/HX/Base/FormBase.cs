@@ -438,12 +438,36 @@ namespace HX.PublicModule
                     continue;
                 }
                 DataTable table = ds.Tables[name].GetChanges();
-                if (table != null && table.Rows.Count > 0)
+                if (table == null)
+                {
+                    continue;
+                }
+                // A binding writing back the value it shows marks a row modified without changing it.
+                for (int i = table.Rows.Count - 1; i >= 0; i--)
+                {
+                    if (table.Rows[i].RowState == DataRowState.Modified && !HasNewValue(table.Rows[i]))
+                    {
+                        table.Rows.RemoveAt(i);
+                    }
+                }
+                if (table.Rows.Count > 0)
                 {
                     changes.Tables.Add(table);
                 }
             }
             return changes;
+        }
+
+        private static bool HasNewValue(DataRow row)
+        {
+            foreach (DataColumn column in row.Table.Columns)
+            {
+                if (string.IsNullOrEmpty(column.Expression) && !Equals(row[column, DataRowVersion.Original], row[column, DataRowVersion.Current]))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private IRDataAccess DataAccess

@@ -20,6 +20,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal GridView View;
 
         protected void Changed() { if (View != null) View.OnOptionsChanged(); }
+
+        /// <summary>An editing option changed: the open editor (if any) is closed; the layout stays.</summary>
+        protected void EditingChanged() { if (View != null) View.CloseEditor(); }
     }
 
     public partial class GridOptionsView : GridOptionsBase
@@ -54,8 +57,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridOptionsBehavior() { AllowIncrementalSearch = false; FocusLeaveOnTab = false; }
 
-        public bool Editable { get { return editable; } set { editable = value; Changed(); } }
-        public bool ReadOnly { get { return readOnly; } set { readOnly = value; Changed(); } }
+        public bool Editable { get { return editable; } set { editable = value; EditingChanged(); } }
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; EditingChanged(); } }
         public bool AllowIncrementalSearch { get; set; }
         public bool FocusLeaveOnTab { get; set; }
         public bool AutoPopulateColumns { get; set; }
