@@ -140,8 +140,37 @@ namespace HX.PublicModule
                 LoadForm();
                 SetBarTool();
                 KeepGridLayout();
+                FollowFirstParentRow();
             }
             base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Mono's BindingSource leaves a relation-bound child (bsDetail) on an empty list when the first row is added
+        /// to its empty parent: the parent is reset once then, so the child follows the new row.
+        /// </summary>
+        private void FollowFirstParentRow()
+        {
+            List<BindingSource> parents = new List<BindingSource>();
+            for (Type t = GetType(); t != typeof(FormBase).BaseType; t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    BindingSource child = f.GetValue(this) as BindingSource;
+                    BindingSource parent = child == null ? null : child.DataSource as BindingSource;
+                    if (parent != null && !string.IsNullOrEmpty(child.DataMember) && !parents.Contains(parent))
+                    {
+                        parents.Add(parent);
+                        parent.ListChanged += delegate(object sender, ListChangedEventArgs e)
+                        {
+                            if (e.ListChangedType == ListChangedType.ItemAdded && parent.Count == 1)
+                            {
+                                parent.ResetBindings(false);
+                            }
+                        };
+                    }
+                }
+            }
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

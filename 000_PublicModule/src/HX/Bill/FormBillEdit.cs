@@ -50,6 +50,9 @@ namespace HX.PublicModule
         #endregion
 
         private bool detailInited;
+        private string detailMember;
+        private DataRow boundHeader;
+        private bool rebinding;
         private bool loading;
         private bool calculating;
         private bool inLookup;
@@ -116,11 +119,11 @@ namespace HX.PublicModule
         public override void InitData()
         {
             base.InitData();
-            string member = bsDetail.DataMember;
+            detailMember = bsDetail.DataMember;
             bsDetail.DataSource = bsMain;
-            if (bsDetail.DataMember != member)
+            if (bsDetail.DataMember != detailMember)
             {
-                bsDetail.DataMember = member;
+                bsDetail.DataMember = detailMember;
             }
             BindingSourceObjs = new object[] { bsMain, bsDetail };
             if (gc_DetailControl != null)
@@ -148,6 +151,10 @@ namespace HX.PublicModule
                 txt_BarCodeControl.KeyDown += new KeyEventHandler(txt_BarCodeControl_KeyDown);
             }
             bsDetail.PositionChanged += new EventHandler(bsDetail_PositionChanged);
+            bsMain.ListChanged += new ListChangedEventHandler(bsMain_ListChanged);
+            bsMain.PositionChanged += new EventHandler(bsMain_CurrentChanged);
+            bsMain.CurrentChanged += new EventHandler(bsMain_CurrentChanged);
+            EnsureDetailBinding();
             WireClick(btn_Clear, "btn_Clear_Click", new EventHandler(btn_Clear_Click));
             WireClick(btn_DeleteZero, "btn_DeleteZero_Click", new EventHandler(btn_DeleteZero_Click));
             WireClick(btn_ResetNO, "btn_ResetNO_Click", new EventHandler(btn_ResetNO_Click));
@@ -187,6 +194,49 @@ namespace HX.PublicModule
         }
         #endregion
 
+        private void bsMain_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            EnsureDetailBinding();
+        }
+
+        private void bsMain_CurrentChanged(object sender, EventArgs e)
+        {
+            EnsureDetailBinding();
+        }
+
+        /// <summary>
+        /// Keeps bsDetail on the lines of the current header: Mono's BindingSource does not follow its parent's
+        /// current row when the first row is added or the rows are replaced (Clear + Merge), so the relation
+        /// member is set again whenever the current header row is another one.
+        /// </summary>
+        protected void EnsureDetailBinding()
+        {
+            if (rebinding || string.IsNullOrEmpty(detailMember))
+            {
+                return;
+            }
+            DataRow current = SelectPopup.CurrentRow(bsMain);
+            if (current == boundHeader && (current == null || bsDetail.List is DataView))
+            {
+                return;
+            }
+            rebinding = true;
+            try
+            {
+                boundHeader = current;
+                bsDetail.RaiseListChangedEvents = false;
+                bsDetail.DataMember = "";
+                bsDetail.DataMember = detailMember;
+            }
+            finally
+            {
+                bsDetail.RaiseListChangedEvents = true;
+                rebinding = false;
+            }
+            bsDetail.ResetBindings(false);
+            RefreshSizeCaption();
+        }
+
         #region 读取
         protected override void OnHeaderRead(string sheetID)
         {
@@ -201,6 +251,7 @@ namespace HX.PublicModule
         /// <summary>Reloads the lines of the current sheet.</summary>
         public void ReadDetail()
         {
+            EnsureDetailBinding();
             DataRowView drv = bsMain.Current as DataRowView;
             if (drv != null && drv["SheetID"].ToString() != "-1")
             {
@@ -262,6 +313,7 @@ namespace HX.PublicModule
 
         protected override void OnNewSheet()
         {
+            EnsureDetailBinding();
             AddNewDetail();
             RefreshSizeCaption();
         }

@@ -31,13 +31,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             showBands = true, showHorzLines = true, showVertLines = true;
 
         public bool ShowGroupPanel { get { return showGroupPanel; } set { showGroupPanel = value; } }
-        public bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; Changed(); } }
-        public bool ShowFooter { get { return showFooter; } set { showFooter = value; Changed(); } }
-        public bool ColumnAutoWidth { get { return columnAutoWidth; } set { columnAutoWidth = value; Changed(); } }
-        public bool ShowColumnHeaders { get { return showColumnHeaders; } set { showColumnHeaders = value; Changed(); } }
-        public bool ShowBands { get { return showBands; } set { showBands = value; Changed(); } }
-        public bool ShowHorzLines { get { return showHorzLines; } set { showHorzLines = value; Changed(); } }
-        public bool ShowVertLines { get { return showVertLines; } set { showVertLines = value; Changed(); } }
+        public bool ShowIndicator { get { return showIndicator; } set { if (showIndicator == value) return; showIndicator = value; Changed(); } }
+        public bool ShowFooter { get { return showFooter; } set { if (showFooter == value) return; showFooter = value; Changed(); } }
+        public bool ColumnAutoWidth { get { return columnAutoWidth; } set { if (columnAutoWidth == value) return; columnAutoWidth = value; Changed(); } }
+        public bool ShowColumnHeaders { get { return showColumnHeaders; } set { if (showColumnHeaders == value) return; showColumnHeaders = value; Changed(); } }
+        public bool ShowBands { get { return showBands; } set { if (showBands == value) return; showBands = value; Changed(); } }
+        public bool ShowHorzLines { get { return showHorzLines; } set { if (showHorzLines == value) return; showHorzLines = value; Changed(); } }
+        public bool ShowVertLines { get { return showVertLines; } set { if (showVertLines == value) return; showVertLines = value; Changed(); } }
         public bool ShowDetailButtons { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowGroupedColumns { get; set; }
@@ -57,8 +57,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridOptionsBehavior() { AllowIncrementalSearch = false; FocusLeaveOnTab = false; }
 
-        public bool Editable { get { return editable; } set { editable = value; EditingChanged(); } }
-        public bool ReadOnly { get { return readOnly; } set { readOnly = value; EditingChanged(); } }
+        public bool Editable { get { return editable; } set { if (editable == value) return; editable = value; EditingChanged(); } }
+        public bool ReadOnly { get { return readOnly; } set { if (readOnly == value) return; readOnly = value; EditingChanged(); } }
         public bool AllowIncrementalSearch { get; set; }
         public bool FocusLeaveOnTab { get; set; }
         public bool AutoPopulateColumns { get; set; }
@@ -76,7 +76,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridOptionsSelection() { EnableAppearanceFocusedCell = true; EnableAppearanceFocusedRow = true; }
 
-        public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed(); } }
+        public bool MultiSelect { get { return multiSelect; } set { if (multiSelect == value) return; multiSelect = value; Changed(); } }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public bool InvertSelection { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; }

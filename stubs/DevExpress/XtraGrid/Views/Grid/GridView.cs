@@ -68,13 +68,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int IndicatorWidth
         {
             get { return indicatorWidth; }
-            set { indicatorWidth = value; OnOptionsChanged(); }
+            set { if (indicatorWidth == value) return; indicatorWidth = value; OnOptionsChanged(); }
         }
 
         public int RowHeight
         {
             get { return rowHeight; }
-            set { rowHeight = value; OnOptionsChanged(); }
+            set { if (rowHeight == value) return; rowHeight = value; OnOptionsChanged(); }
         }
 
         public event RowCellCustomDrawEventHandler CustomDrawCell;
