@@ -156,7 +156,8 @@ namespace HX.PublicModule
             {
                 foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
                 {
-                    BindingSource child = f.GetValue(this) as BindingSource;
+                    // a remoting proxy field (da) cast with 'as' would ask the server: only BindingSource fields are read
+                    BindingSource child = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(this) as BindingSource : null;
                     BindingSource parent = child == null ? null : child.DataSource as BindingSource;
                     if (parent != null && !string.IsNullOrEmpty(child.DataMember) && !parents.Contains(parent))
                     {
@@ -168,8 +169,44 @@ namespace HX.PublicModule
                                 parent.ResetBindings(false);
                             }
                         };
+                        // a row added before the form loaded (NewSheet in InitData) is followed now
+                        if (parent.Count > 0)
+                        {
+                            parent.ResetBindings(false);
+                        }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Mono's Control.OnEnabledChanged ends with the virtual Refresh(), which these forms override as the toolbar's
+        /// 刷新 (save, clear, new sheet), so every message box closing over the form would run it. Under Mono this does
+        /// the same work with a plain repaint in place of Refresh().
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                base.OnEnabledChanged(e);
+                return;
+            }
+            const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            if (IsHandleCreated)
+            {
+                typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("EnableWindow", any).Invoke(null, new object[] { Handle, Enabled });
+                Invalidate(true);
+                Update();
+            }
+            EventHandler handler = (EventHandler)Events[typeof(Control).GetField("EnabledChangedEvent", any).GetValue(null)];
+            if (handler != null)
+            {
+                handler(this, e);
+            }
+            System.Reflection.MethodInfo parentChanged = typeof(Control).GetMethod("OnParentEnabledChanged", any);
+            foreach (Control c in Controls)
+            {
+                parentChanged.Invoke(c, new object[] { e });
             }
         }
 

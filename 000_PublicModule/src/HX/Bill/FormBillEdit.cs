@@ -735,7 +735,15 @@ namespace HX.PublicModule
         private string SizeCaption(BaseView view, int index)
         {
             ColumnView columnView = view as ColumnView;
-            DataRow row = columnView == null ? null : columnView.GetFocusedDataRow();
+            DataRow row = null;
+            try
+            {
+                row = columnView == null ? null : columnView.GetFocusedDataRow();
+            }
+            catch (Exception)
+            {
+                // The view's rows are being replaced while it paints.
+            }
             if (row == null || !row.Table.Columns.Contains("SizeGroupID"))
             {
                 row = SelectPopup.CurrentRow(bsDetail);

@@ -61,7 +61,6 @@ namespace HX.PublicModule
         #endregion
 
         private bool billInited;
-        private bool inEnabledChanged;
         private DataRow newSheetRow;
         private object[] newSheetValues;
         private readonly System.Collections.Generic.Dictionary<string, bool> rights = new System.Collections.Generic.Dictionary<string, bool>();
@@ -262,34 +261,6 @@ namespace HX.PublicModule
                 }
             }
             return false;
-        }
-
-        /// <summary>
-        /// Mono's Control.OnEnabledChanged calls Refresh() (e.g. when a message box closes and the form is enabled
-        /// again); Refresh() here is the toolbar's "刷新" (save and start a new sheet), so during an enabled
-        /// change it only repaints.
-        /// </summary>
-        protected override void OnEnabledChanged(EventArgs e)
-        {
-            inEnabledChanged = true;
-            try
-            {
-                base.OnEnabledChanged(e);
-            }
-            finally
-            {
-                inEnabledChanged = false;
-            }
-        }
-
-        public override void Refresh()
-        {
-            if (inEnabledChanged)
-            {
-                Invalidate(true);
-                return;
-            }
-            base.Refresh();
         }
 
         public override void LoadForm()

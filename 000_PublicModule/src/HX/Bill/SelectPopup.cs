@@ -141,12 +141,20 @@ namespace HX.PublicModule
         /// <summary>Current row of a BindingSource, or null.</summary>
         public static DataRow CurrentRow(BindingSource bs)
         {
-            if (bs == null)
+            if (bs == null || bs.Count == 0)
             {
                 return null;
             }
-            DataRowView drv = bs.Current as DataRowView;
-            return drv == null ? null : drv.Row;
+            try
+            {
+                DataRowView drv = bs.Current as DataRowView;
+                return drv == null ? null : drv.Row;
+            }
+            catch (IndexOutOfRangeException)
+            {
+                // Mono's CurrencyManager while its list is being replaced.
+                return null;
+            }
         }
 
         /// <summary>Runs a lookup SQL template; the values of ## and #Col go to the server as parameters.</summary>
