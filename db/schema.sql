@@ -20,7 +20,7 @@ create table ImportMainTable (SheetTypeID int not null, SheetID int not null, Sh
 -- ===== organisation =====
 create table FOT_User (UserID int not null primary key, UserCode nvarchar(20), UserName nvarchar(50), LocID int, IsSys bit default 0);
 create table FOT_Location (LocID int not null primary key, LocCode nvarchar(20), LocName nvarchar(50), ShortName nvarchar(50), OrgID int,
-    MainLoc bit default 0, IsExamine bit default 0, LocTypeID int);
+    MainLoc bit default 0, IsExamine bit default 0, LocTypeID int, TransferDiscount decimal(18,2));
 create table FOD_StorageType (ID int not null primary key, Code nvarchar(20), Name nvarchar(50));
 create table FOT_Storage (StoID int not null primary key, StoCode nvarchar(20), StoName nvarchar(50), StoTypeID int, LocID int,
     IsClosed bit default 0, IsDeleted bit default 0, IsIn bit default 1, IsOut bit default 1, Is3PL bit default 0);
@@ -92,7 +92,8 @@ create table VC_CouponsRang (CouponsID int not null, DetailID int not null, Show
     primary key (CouponsID, DetailID));
 create table VC_Welfare (WelfareID int not null primary key, WelfareCode nvarchar(30), WelfareName nvarchar(100), SheetDate datetime, AccDate datetime,
     BeginDate datetime, EndDate datetime, LocID int, StatusID int, MakerID int, AuditorID int, Remark nvarchar(200), IsDeleted bit default 0, PrintCount int default 0);
-create table VC_WelfareCoupons (WelfareID int not null, DetailID int not null, ShowOrder smallint, CouponsID int, Value int, primary key (WelfareID, DetailID));
+create table VC_WelfareCoupons (WelfareID int not null, DetailID int not null, ShowOrder smallint, CouponsID int, Value int, CouponsCode nvarchar(30),
+    CouponsName nvarchar(100), CouponsType nvarchar(20), ReducePrice nvarchar(30), Validity nvarchar(60), primary key (WelfareID, DetailID));
 create table VC_VipCoupon (ID int not null primary key, CouponsID int, WelfareID int, CardID int);
 create table BRT_PromotionCoupons (ID int not null primary key, CouponsID int);
 create table BRR_PosCoupons (CouponsID int not null, PosID int not null, primary key (CouponsID, PosID));
@@ -211,12 +212,14 @@ create table BMT_MoveAllotRecvSheet (SheetID int not null primary key, SheetCode
     SheetPropertyID int default -1, LogisticsStatusID int default 0, Quantity decimal(18,2) default 0, Amount decimal(18,2) default 0,
     SendStorageID int, ReceiveStorageID int, RefSheetID int default -1);
 create table BMT_MoveAllotRecvDetail (SheetID int not null, DetailID int not null, ShowOrder smallint, GoodsGroupID int, ColorID int, SizeGroupID int,
-    Quantity decimal(18,2), Price decimal(18,2), Amount decimal(18,2), Remark nvarchar(200), primary key (SheetID, DetailID));
+    F1 decimal(18,2), F2 decimal(18,2), F3 decimal(18,2), F4 decimal(18,2), F5 decimal(18,2), F6 decimal(18,2), F7 decimal(18,2), F8 decimal(18,2), F9 decimal(18,2), F10 decimal(18,2),
+    F11 decimal(18,2), F12 decimal(18,2), F13 decimal(18,2), F14 decimal(18,2), F15 decimal(18,2), F16 decimal(18,2), F17 decimal(18,2), F18 decimal(18,2), F19 decimal(18,2), F20 decimal(18,2),
+    Quantity decimal(18,2), Price decimal(18,2), Discount decimal(18,2) default 100, Amount decimal(18,2), Remark nvarchar(200), primary key (SheetID, DetailID));
 -- store requisitions (source of the copy form 25032)
 create table BCT_PosRequireSheet (SheetID int not null primary key, SheetCode nvarchar(30), SheetDate datetime, AccDate datetime, MakerID int, AuditorID int,
-    PosID int, StoID int, SheetLocID int, SheetPropertyID int default -1, StatusID int, Remark nvarchar(200));
+    PosID int, StoID int, SheetLocID int, SheetPropertyID int default -1, StatusID int, Remark nvarchar(200), Description nvarchar(200));
 create table BCT_PosRequireDetail (SheetID int not null, DetailID int not null, ShowOrder smallint, GCodeID int, Quantity decimal(18,2), RefQuantity decimal(18,2) default 0,
-    RefCount smallint default 0, primary key (SheetID, DetailID));
+    RefCount smallint default 0, ConfirmQuantity decimal(18,2), primary key (SheetID, DetailID));
 
 -- ===== views =====
 create view View_JXC_New as

@@ -52,9 +52,9 @@ insert into BD_SheetProperty (ID, Code, Name) values (1, '01', '正常'), (2, '0
 insert into BMD_MoveType (ID, Code, Name, IsInOut, IsDeleted) values
     (1, 'O01', '报损出库', 0, 0), (2, 'O02', '赠品出库', 0, 0), (3, 'I01', '盘盈入库', 1, 0), (4, 'I02', '其它入库', 1, 0);
 insert into BMD_MoveReason (ID, Code, Name, FromStoType, ToStoType, IsMoveRequestSheet, IsDeleted) values
-    (1, 'M01', '总部配货', '1,3', '2', 0, 0),
-    (2, 'M02', '门店退仓', '2', '1,3', 0, 0),
-    (3, 'M03', '仓间调拨', '1,2,3', '1,2,3', 0, 0),
+    (1, 'M01', '总部配货', '1', '2', 0, 0),
+    (2, 'M02', '门店退仓', '2', '1', 0, 0),
+    (3, 'M03', '仓间调拨', '1', '1', 0, 0),
     (4, 'M04', '请货配送', '1', '2', 1, 0);
 insert into BD_Dict (ID, TypeID, TypeCode, Code, Name, HelpCode, IsDeleted) values
     (1, 1, '5080003', 'Price', '零售价', 'LSJ', 0),
@@ -163,3 +163,92 @@ insert into SYS_ImportCaption (ID, ENName, CHName) values
     ('25040', 'GoodsCode', '款号'), ('25040', 'SizeName', '尺码'), ('25040', 'Quantity', '数量'), ('25040', 'Discount', '折扣'),
     ('25050', 'GoodsCode', '款号'), ('25050', 'SizeName', '尺码'), ('25050', 'Quantity', '数量'), ('25050', 'Discount', '折扣'),
     ('50020001', 'CouponsCode', '优惠券编号'), ('50020001', 'Value', '数量');
+
+-- ===== P105 welfare packages and coupons (105040/105041, 105050/105051; ids 9500-9599) =====
+insert into VC_Coupons (CouponsID, CouponsCode, CouponsName, CouponsType, LowSaleNum, ReducePrice, TotalNum, Received, Used, IsDeleted, CheckGoods, TimeRange,
+    DayNum, BeginDate, EndDate, CreateDate, Remark, MakerID, AuditorID, LocID, StatusID) values
+    (9500, 'CP9500', '满50减5(余2张)', 0, 50, 5, 10, 8, 0, 0, 0, 0, 15, null, null, '2026-12-01 00:00:00', '', 1, 1, 1, 1),
+    (9501, 'CP9501', '8折券', 1, 0, 8, -1, 0, 0, 0, 0, 1, 0, '2026-12-01 00:00:00', '2027-06-30 00:00:00', '2026-12-01 00:00:00', '', 1, -1, 1, 0);
+insert into BRR_PosCoupons (CouponsID, PosID) values (9500, 1), (9500, 2);
+insert into VC_Welfare (WelfareID, WelfareCode, WelfareName, SheetDate, AccDate, BeginDate, EndDate, LocID, StatusID, MakerID, AuditorID, Remark, IsDeleted) values
+    (9500, 'FL9500', '员工福利包', '2026-12-01 00:00:00', '2026-12-01 00:00:00', '2026-12-01 00:00:00', '2027-12-31 00:00:00', 1, 1, 1, 1, '', 0),
+    (9501, 'FL9501', '会员生日礼包(已发放)', '2026-12-02 00:00:00', '2026-12-02 00:00:00', '2026-12-01 00:00:00', '2027-12-31 00:00:00', 1, 1, 1, 1, '', 0),
+    (9502, 'FL9502', '新春礼包', '2026-12-03 00:00:00', null, '2027-01-01 00:00:00', '2027-02-28 00:00:00', 1, 0, 1, -1, '', 0);
+insert into VC_WelfareCoupons (WelfareID, DetailID, ShowOrder, CouponsID, Value, CouponsCode, CouponsName, CouponsType, ReducePrice, Validity) values
+    (9500, 1, 1, 1, 2, 'CP0001', '满100减10', '满减券', '10.00', '领取 30 天内有效'),
+    (9501, 1, 1, 9500, 1, 'CP9500', '满50减5(余2张)', '满减券', '5.00', '领取 15 天内有效'),
+    (9502, 1, 1, 2, 3, 'CP0002', '9折券', '折扣券', '9.0', '2024/01/01 ~ 2024/12/31');
+insert into BRR_PosWelfare (WelfareID, PosID) values (9500, 1), (9500, 2), (9501, 2), (9502, 1);
+insert into BRR_CardTypeWelfare (WelfareID, TypeID) values (9500, 1), (9501, 1), (9501, 2), (9502, 2);
+insert into VC_VipCoupon (ID, CouponsID, WelfareID, CardID) values (9500, 9500, 9501, 1);
+
+-- ===== P025 size-matrix issue/receipt 25110/25120: captions of the send popup's file import (ids 9600-9699) =====
+insert into SYS_ImportCaption (ID, ENName, CHName) values
+    ('25110', 'BarCode', '条码'), ('25110', 'GoodsCode', '款号'), ('25110', 'SizeName', '尺码'), ('25110', 'Quantity', '数量'), ('25110', 'Discount', '折扣'),
+    ('25120', 'BarCode', '条码'), ('25120', 'GoodsCode', '款号'), ('25120', 'SizeName', '尺码'), ('25120', 'Quantity', '数量'), ('25120', 'Discount', '折扣');
+
+-- ===== value cards <-> members (105045): two members found by one mobile, for the member-card picker P050.M010.F028 =====
+insert into FCT_VIP (VIPID, VIPCode, VIPName, Mobile, Tel, HelpCode, Birthday, Sex, WXUserName, LocID, Status) values
+    (9401, 'V9401', '赵六', '13994000000', '', 'ZL', '1985-03-03 00:00:00', '男', '', 1, 1),
+    (9402, 'V9402', '赵七', '13994000000', '', 'ZQ', '1987-04-04 00:00:00', '女', '', 1, 1);
+insert into FCT_Card (CardID, CardCode, CardTypeID, CreateDate, VIPID, CardStatusID, Point) values
+    (9401, 'C9401', 1, '2024-01-01 00:00:00', 9401, 1, 10),
+    (9402, 'C9402', 1, '2024-01-01 00:00:00', 9402, 1, 20);
+
+-- ===== P025 transfer receive 25050: a posted transfer send S02 -> S01 to copy from (25052; ids 9300-9399) =====
+insert into BMT_MoveSendSheet (SheetID, SheetCode, SheetDate, AccDate, PeriodDate, MakerID, AuditorID, SheetLocID, SendStorageID, ReceiveStorageID, StatusID,
+    ReasonID, Remark, Quantity, Amount, SheetPropertyID, ReceiveLocID, LogisticsStatusID) values
+    (9300, '2612010930', '2026-12-01 00:00:00', '2026-12-01 00:00:00', '2026-12-01 00:00:00', 1, 1, 2, 2, 1, 1, 2, '门店退仓发出', 8, 792, 1, 1, 0);
+insert into BMT_MoveSendDetail (SheetID, DetailID, ShowOrder, GCodeID, Price, Discount, Quantity, RefCount, RefQuantity) values
+    (9300, 1, 1, 12, 99, 100, 5, 0, 0), (9300, 2, 2, 13, 99, 100, 3, 0, 0);
+
+-- ===== P025 distribution return 25060: posted size sends S01 -> S02 whose price the return takes (ids 9800-9899) =====
+-- 9801 is the last posted one (MovePrice 60, discount 90); 9802 is newer but active, so it gives no price.
+insert into BMT_MoveSendSizeSheet (SheetID, SheetCode, SheetDate, AccDate, PeriodDate, MakerID, AuditorID, SheetLocID, StatusID, Quantity, Amount,
+    SendStorageID, ReceiveStorageID, ReceiveLocID, MovReasonID, PriceTypeID) values
+    (9800, '2405019800', '2024-05-01 00:00:00', '2024-05-01 00:00:00', '2024-05-01 00:00:00', 1, 1, 1, 1, 10, 550, 1, 2, 2, 1, 1),
+    (9801, '2406019801', '2024-06-01 00:00:00', '2024-06-01 00:00:00', '2024-06-01 00:00:00', 1, 1, 1, 1, 10, 540, 1, 2, 2, 1, 1),
+    (9802, '2407019802', '2024-07-01 00:00:00', null, '2024-07-01 00:00:00', 1, -1, 1, 0, 10, 700, 1, 2, 2, 1, 1);
+insert into BMT_MoveSendSizeDetail (SheetID, DetailID, ShowOrder, GoodsGroupID, ColorID, SizeGroupID, F2, F3, Quantity, Price, Discount, MovePrice) values
+    (9800, 1, 1, 1, 1, 1, 5, 5, 10, 99, 100, 55),
+    (9801, 1, 1, 1, 1, 1, 5, 5, 10, 99, 90, 60),
+    (9802, 1, 1, 1, 1, 1, 5, 5, 10, 99, 100, 70);
+
+-- ===== P025 size transfer send/receive (25140/25150/25152; ids 9700-9799) =====
+-- the retail price type a new send/receive sheet defaults to is PriceTypeID 42 (the receipt's copy reads its code and name back);
+-- it stands in the price-type popup for the seed's retail type 1, which older sheets keep
+insert into BD_Dict (ID, TypeID, TypeCode, Code, Name, HelpCode, IsDeleted) values (9700, 42, '5080003', 'Price', '零售价', 'LSJ', 0);
+update BD_Dict set IsDeleted = 1 where ID = 1;
+-- two posted sends by size received at the head office, dated the day the database is made (the copy form 25152 lists the day's sheets):
+-- 9700 made at the head office (S01 -> S04, flat price), 9701 made at the store (S02 -> S01), listed for receipt once reviewed (记账审核)
+insert into BMT_MoveSendSizeSheet (SheetID, SheetCode, SheetDate, AccDate, PeriodDate, MakerID, AuditorID, SheetLocID, StatusID, LogisticsStatusID,
+    Quantity, Amount, SendStorageID, ReceiveStorageID, ReceiveLocID, MovReasonID, PriceTypeID, PriceNoChange, IsTransfer, Reviewer, Remark) values
+    (9700, 'FS9700', datetime('now','localtime','start of day'), datetime('now','localtime'), datetime('now','localtime','start of day'), 1, 1, 1, 1, 0, 5, 495, 1, 4, 1, 3, 42, 1, 0, -1, '总部次品转仓'),
+    (9701, 'FS9701', datetime('now','localtime','start of day'), datetime('now','localtime'), datetime('now','localtime','start of day'), 1, 1, 2, 1, 0, 2, 198, 2, 1, 1, 2, 42, 1, 1, -1, '门店退仓');
+insert into BMT_MoveSendSizeDetail (SheetID, DetailID, ShowOrder, GoodsGroupID, ColorID, SizeGroupID, RelID, F1, F2, F3, F4, F5, Quantity, Price, Discount,
+    MovePrice, BuyPrice) values
+    (9700, 1, 1, 1, 1, 1, 1, 2, 3, 0, 0, 0, 5, 99, 100, 99, 40),
+    (9701, 1, 1, 1, 1, 1, 1, 0, 2, 0, 0, 0, 2, 99, 100, 99, 40);
+
+-- ===== P025 transfer request/send 25030/25040 (ids 9200-9299) =====
+-- a reason from the 3PL storage S03 (type 3) to the stores; a confirmed store requisition S01 -> the store's S02, dated today (25032 lists it);
+-- the store's transfer discount (cross-region transfers); user 9200 may edit the sheets but not post or void them
+insert into BMD_MoveReason (ID, Code, Name, FromStoType, ToStoType, IsMoveRequestSheet, IsDeleted) values (9200, 'M05', '物流仓配货', '3', '2', 0, 0);
+insert into BCT_PosRequireSheet (SheetID, SheetCode, SheetDate, AccDate, MakerID, AuditorID, PosID, StoID, SheetLocID, SheetPropertyID, StatusID, Remark) values
+    (9200, 'PR9200', datetime('now','localtime','start of day'), datetime('now','localtime'), 1, 1, 1, 1, 1, 1, 1, '门店请货9200');
+insert into BCT_PosRequireDetail (SheetID, DetailID, ShowOrder, GCodeID, Quantity, ConfirmQuantity, RefQuantity, RefCount) values
+    (9200, 1, 1, 21, 6, 5, 0, 0), (9200, 2, 2, 24, 4, 4, 0, 0);
+update FOT_Location set TransferDiscount = 90 where LocID = 2;
+insert into FOT_User (UserID, UserCode, UserName, LocID, IsSys) values (9200, 'clerk', '调拨制单员', 1, 0);
+insert into FOR_UserRight (UserID, RightCode) values (9200, '25030999'), (9200, '25040999');
+-- allotment 25070 / receipt 25072: a posted allotment of S01 to S03 and the active receipt its posting made (as Posting.Allot does)
+insert into BMT_MoveAllotSheet (SheetID, SheetCode, SheetDate, AccDate, PeriodDate, MakerID, AuditorID, SheetLocID, StatusID, Quantity, Amount, StoID) values
+    (9800, '2612019800', '2026-12-01 00:00:00', '2026-12-01 00:00:00', '2026-12-01 00:00:00', 1, 1, 1, 1, 3, 597, 1);
+insert into BMT_MoveAllotSheet_Sto (SheetID, StoID) values (9800, 3);
+insert into BMT_MoveAllotDetail (SheetID, DetailID, ShowOrder, GoodsGroupID, ColorID, SizeGroupID, S2, S3, Price, Discount) values (9800, 1, 1, 2, 1, 1, 15, 15, 199, 100);
+insert into BMT_MoveAllotDetail_Sto (SheetID, DetailID, StoID, SizeGroupID, F2, F3, Quantity, Amount) values (9800, 1, 3, 1, 2, 1, 3, 597);
+insert into BMT_MoveAllotRecvSheet (SheetID, SheetCode, SheetDate, PeriodDate, MakerID, AuditorID, SheetLocID, StatusID, Remark, Quantity, Amount,
+    SendStorageID, ReceiveStorageID, RefSheetID) values
+    (9800, '2612019800-1', '2026-12-01 00:00:00', '2026-12-01 00:00:00', 1, -1, 1, 0, '', 3, 597, 1, 3, 9800);
+insert into BMT_MoveAllotRecvDetail (SheetID, DetailID, ShowOrder, GoodsGroupID, ColorID, SizeGroupID, F2, F3, Quantity, Price, Discount, Amount) values
+    (9800, 1, 1, 2, 1, 1, 2, 1, 3, 199, 100, 597);

@@ -213,8 +213,9 @@ namespace DataServer
             List<ColumnInfo> list = new List<ColumnInfo>();
             foreach (ColumnInfo c in ti.Columns)
             {
+                // an expression column of the typed DataSets (detail Quantity = F1+..+F20, Amount) is stored with its computed value
                 DataColumn dc = r.Table.Columns[c.Name];
-                if (dc != null && string.IsNullOrEmpty(dc.Expression)) list.Add(c);
+                if (dc != null) list.Add(c);
             }
             return list;
         }

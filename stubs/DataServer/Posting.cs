@@ -34,6 +34,7 @@ namespace DataServer
             new Book("BMT_MoveSendSizeSheet", "BMT_MoveSendSizeDetail", true, "SendStorageID", -1),
             new Book("BMT_MoveReceiveSizeSheet", "BMT_MoveReceiveSizeDetail", true, "ReceiveStorageID", 1),
             new Book("BMT_MoveReturnSheet", "BMT_MoveReturnDetail", true, "SendStorageID", -1, "ReceiveStorageID", 1),
+            new Book("BMT_MoveAllotRecvSheet", "BMT_MoveAllotRecvDetail", true, "SendStorageID", -1, "ReceiveStorageID", 1),
             new Book("BMT_MoveRequestSheet", "BMT_MoveRequestDetail", false, null, 0)
         };
 
@@ -113,6 +114,11 @@ namespace DataServer
                     union select VCID5 from VC_VIPModifySheet where SheetID=@p0)", new object[] { id, sign }, tr);
                 return;
             }
+            if (header.Name.Equals("BMT_MoveAllotSheet", StringComparison.OrdinalIgnoreCase))
+            {
+                Allot(db, id, sign, tr);
+                return;
+            }
             Book book = null;
             foreach (Book b in Books) if (b.Header.Equals(header.Name, StringComparison.OrdinalIgnoreCase)) book = b;
             if (book == null) return;
@@ -139,6 +145,42 @@ namespace DataServer
                     db.Execute("update [" + source + "] set RefCount=ifnull(RefCount,0)+@p0, RefQuantity=ifnull(RefQuantity,0)+@p1 where SheetID=@p2 and DetailID=@p3",
                         new object[] { sign, Dec(line["Quantity"]) * sign, line["RefSheetID"], line["RefDetailID"] }, tr);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 25070 allotment: posting books no stock; it makes one active allotment receipt (25072, RefSheetID = the
+        /// allotment) per target storage with quantities, holding that storage's quantities per size, sent from the
+        /// allotment's storage (the receipt moves the stock). The allotment has no undo post (its button is hidden).
+        /// </summary>
+        private static void Allot(Database db, object id, int sign, SqliteTransaction tr)
+        {
+            if (sign < 0) return;
+            string f = "", sum = "0";
+            for (int k = 1; k <= 20; k++)
+            {
+                f += ", F" + k;
+                sum += "+ifnull(s.F" + k + ",0)";
+            }
+            DataRow h = db.Query("select * from BMT_MoveAllotSheet where SheetID=@p0", new object[] { id }, tr, "h").Rows[0];
+            DataTable targets = db.Query("select distinct s.StoID from BMT_MoveAllotDetail_Sto s where s.SheetID=@p0 and " + sum + " > 0 order by s.StoID",
+                new object[] { id }, tr, "t");
+            int n = 0;
+            foreach (DataRow target in targets.Rows)
+            {
+                object max = db.Scalar("select max(ifnull((select max(SheetID) from BMT_MoveAllotRecvSheet), 0), "
+                    + "ifnull((select LastID from SYS_SerialNumber where TableName='BMT_MoveAllotRecvSheet' and LocID=0), 0)) + 1", null, tr);
+                int recv = Convert.ToInt32(max);
+                db.Execute("insert or replace into SYS_SerialNumber (TableName, LocID, LastID, CodeDate) values ('BMT_MoveAllotRecvSheet', 0, @p0, '')", new object[] { recv }, tr);
+                db.Execute(@"insert into BMT_MoveAllotRecvDetail (SheetID, DetailID, ShowOrder, GoodsGroupID, ColorID, SizeGroupID" + f + @", Quantity, Price, Discount, Amount)
+                    select @p0, d.DetailID, d.ShowOrder, d.GoodsGroupID, d.ColorID, d.SizeGroupID" + f.Replace(" F", " s.F") + ", " + sum + @", d.Price, ifnull(d.Discount,100),
+                    ifnull(d.Price,0)*ifnull(d.Discount,100)*(" + sum + @")/100
+                    from BMT_MoveAllotDetail d join BMT_MoveAllotDetail_Sto s on s.SheetID=d.SheetID and s.DetailID=d.DetailID
+                    where d.SheetID=@p1 and s.StoID=@p2 and " + sum + " > 0", new object[] { recv, id, target["StoID"] }, tr);
+                db.Execute(@"insert into BMT_MoveAllotRecvSheet (SheetID, SheetCode, SheetDate, PeriodDate, MakerID, AuditorID, SheetLocID, StatusID, Remark,
+                    Quantity, Amount, SendStorageID, ReceiveStorageID, RefSheetID)
+                    select @p0, @p1, @p2, @p2, @p3, -1, @p4, 0, '', sum(Quantity), sum(Amount), @p5, @p6, @p7 from BMT_MoveAllotRecvDetail where SheetID=@p0",
+                    new object[] { recv, h["SheetCode"] + "-" + (++n), DateTime.Now.Date, h["AuditorID"], h["SheetLocID"], h["StoID"], target["StoID"], id }, tr);
             }
         }
 

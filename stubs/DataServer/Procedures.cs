@@ -94,6 +94,12 @@ namespace DataServer
                 string kind = name.Substring(prefix.Length).ToLowerInvariant();
                 if (kind == "import" || kind == "batchimport" || kind == "txtimport") return Import(s, p, kind);
             }
+            // the data of a sheet report (DevReport stand-in): "R025.M010.R25010" or "..._H" with @SheetID -> header and lines
+            int report = name.LastIndexOf(".R", StringComparison.OrdinalIgnoreCase);
+            foreach (Sheet s in Sheets)
+            {
+                if (report > 0 && name.Substring(report + 2).Split('_')[0] == s.Type) return LoadSheets(s, "where " + s.Header + ".SheetID=@p0", new object[] { Int(Get(p, "SheetID")) }, null);
+            }
             throw new Exception("存储过程 " + name + " 不存在");
         }
 

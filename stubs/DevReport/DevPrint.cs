@@ -1,14 +1,17 @@
 // Stand-in for the vendor's report renderer (DevReport.dll): no report layouts exist here, so a
 // report is rendered as a plain HTML page of what the caller handed in (the report id, each
-// DataSet/DataTable's rows, the plain values such as the sheet id), written to the output folder
+// DataSet/DataTable's rows, the plain values such as the sheet id; for a sheet id alone the sheet's header and lines
+// as the data server returns them for the report id), written to the output folder
 // (appSettings "ReportOutput" of the program's config, default "reports" under the program folder).
 // Preview also shows the page's text in a window.
 using System;
+using System.Collections;
 using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
@@ -49,6 +52,12 @@ namespace DevReport
                 text.AppendLine("模板: " + templateId);
             }
             html.Append("<p>").Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append("</p>\n");
+            // A sheet report is handed the sheet id only: its header and lines come from the data server, as the report's own query would read them.
+            DataSet sheet = args != null && args.Length == 1 && !(args[0] is DataSet) && !(args[0] is DataTable) ? LoadSheet(reportId, args[0]) : null;
+            if (sheet != null)
+            {
+                args = new object[] { args[0], sheet };
+            }
             if (args != null)
             {
                 foreach (object arg in args)
@@ -94,6 +103,24 @@ namespace DevReport
             }
         }
 
+        /// <summary>The data server's report data (procedure named like the report, @SheetID) through the program's session; null when there is none.</summary>
+        private static DataSet LoadSheet(string reportId, object sheetID)
+        {
+            try
+            {
+                Type user = Type.GetType("ClientSys.User, PublicModule");
+                object factory = user.GetField("RemotingFactory").GetValue(null);
+                object da = factory.GetType().GetMethod("CreatePDataAccess").Invoke(factory, null);
+                MethodInfo load = Type.GetType("RemotingUtility.IRDataAccess, PublicModule").GetMethod("LoadDS");
+                return (DataSet)load.Invoke(da, new object[] { user.GetField("HostName").GetValue(null), reportId,
+                    new ArrayList { "@SheetID" }, new ArrayList { sheetID } });
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
         private static void AppendTable(StringBuilder html, StringBuilder text, DataTable table)
         {
             html.Append("<h2>").Append(Enc(table.TableName)).Append("</h2>\n<table border=\"1\" cellspacing=\"0\">\n<tr>");
@@ -136,7 +163,14 @@ namespace DevReport
         {
             using (Form frm = new Form())
             using (TextBox box = new TextBox())
+            using (Button close = new Button())
             {
+                // Esc or 关闭 closes the preview (a window manager's title bar may be missing).
+                close.Text = "关闭";
+                close.Dock = DockStyle.Bottom;
+                close.DialogResult = DialogResult.Cancel;
+                frm.CancelButton = close;
+                frm.Controls.Add(close);
                 frm.Text = "打印预览 - " + reportId + " (" + file + ")";
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.Size = new Size(800, 600);

@@ -33,7 +33,7 @@ namespace P001.M030
             if (exact)
             {
                 p.Add(text);
-                sql += " and (gc.GCodeCode=@p1 or gc.BarCode=@p1)";
+                sql += " and (gc.GCodeCode=@p1 collate nocase or gc.BarCode=@p1)";
             }
             else if (text.Length > 0)
             {

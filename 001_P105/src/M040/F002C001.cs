@@ -300,16 +300,22 @@ namespace P105.M040
                 {
                         DataRowView headerrow = (DataRowView)bsHeader.Current;
 
-                    // Each imported line gets only WelfareID, DetailID and ShowOrder. Every line
-                    // is numbered after the rows added just before it, because GetMaxID rereads
-                    // the table.
+                    // Each imported line takes the posted coupon of its CouponsCode (an unknown code
+                    // fails the import) and its Value. Every line is numbered after the rows added
+                    // just before it, because GetMaxID rereads the table.
                     foreach (DataRow row in dt.Rows)
                     {
                         DataRow newrow = ds.Tables["VC_WelfareCoupons"].NewRow();
                         newrow[WelfareCoupons.WelfareID] = headerrow[WelfareHeader.WelfareID];
                         newrow[WelfareCoupons.DetailID] = GetMaxID(WelfareCoupons.DetailID);
                         newrow[WelfareCoupons.ShowOrder] = GetMaxID(WelfareCoupons.ShowOrder);
-
+                        DataTable coupon = da.DataSetLoad(User.HostName, "VC_Coupons", "select CouponsID, CouponsCode, CouponsName, CouponsType,"
+                            + " case when CouponsType=0 then CONVERT(nvarchar(20),CAST(ReducePrice AS decimal(18,2))) else CONVERT(nvarchar(20),CAST(ReducePrice AS decimal(18,1))) end ReducePrice,"
+                            + " case when TimeRange=0 then '领取 '+CONVERT(nvarchar(20),DayNum)+' 天内有效' else CONVERT(varchar(100),BeginDate,111)+' ~ '+CONVERT(varchar(100),EndDate,111) end Validity"
+                            + " from VC_Coupons where CouponsCode=@p0 and StatusID=1 and isnull(IsDeleted,0)=0", new object[] { row[WelfareCoupons.CouponsCode] }).Tables["VC_Coupons"];
+                        foreach (DataColumn col in coupon.Columns) newrow[col.ColumnName] = coupon.Rows[0][col];
+                        newrow[WelfareCoupons.CouponsType] = coupon.Rows[0][CouponsCols.CouponsType].ToString() == "0" ? "满减券" : "折扣券";
+                        newrow[WelfareCoupons.Value] = row[WelfareCoupons.Value];
 
                         ds.Tables["VC_WelfareCoupons"].Rows.Add(newrow);
                         rows++;

@@ -67,7 +67,7 @@ namespace P025.M010
             t1.Columns.Add("OutPrice", typeof(decimal));
             t1.Columns.Add("CostPrice", typeof(decimal));
             t1.Columns.Add("OriPrice", typeof(decimal));
-            t1.Columns.Add("Amount", typeof(decimal));
+            t1.Columns.Add("Amount", typeof(decimal), "OutPrice*Quantity");
             t1.Columns["Discount"].DefaultValue = 100m;
             t1.Columns["RefSheetID"].DefaultValue = -1;
             t1.Columns["RefSheetCode"].DefaultValue = "";

@@ -68,7 +68,7 @@ namespace P025.M020
             t1.Columns.Add("InPrice", typeof(decimal));
             t1.Columns.Add("CostPrice", typeof(decimal));
             t1.Columns.Add("OriPrice", typeof(decimal));
-            t1.Columns.Add("Amount", typeof(decimal));
+            t1.Columns.Add("Amount", typeof(decimal), "InPrice*Quantity");
             t1.Columns["Discount"].DefaultValue = 100m;
             t1.Columns["RefSheetID"].DefaultValue = -1;
             t1.Columns["RefSheetCode"].DefaultValue = "";

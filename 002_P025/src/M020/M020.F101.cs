@@ -779,13 +779,13 @@ namespace P025.M020
                 ClosePopup();
                 DataRowView drv = (DataRowView)bsMain.Current;
 				// Line renumbering is offered only for an active sheet that has lines. It matches
-				// lines on style code and size name.
+				// lines on style code and colour.
 				if(Convert.ToInt32(drv["StatusID"].ToString()) == 0 && bsDetail.Count > 0)
 				{
 					//行号联动
 					Hashtable ht = new Hashtable();
-					ht.Add("GoodsCode", "款号");
-					ht.Add("SizeName", "尺码");
+					ht.Add("GoodsGroupCode", "款号");
+					ht.Add("ColorName", "颜色");
 
 					P001.M110.F001 frm = new P001.M110.F001(bsDetail, ht, "ShowOrder");
 					frm.ShowDialog();
@@ -823,7 +823,7 @@ namespace P025.M020
 			{
 				ClosePopup();
 				DataRowView drv = (DataRowView)bsMain.Current;
-				object[] obj = { "25020", "其它入库单", Convert.ToInt32(drv["SheetID"].ToString()), drv["SheetCode"].ToString() };
+				object[] obj = { SheetCode, "其它入库单", Convert.ToInt32(drv["SheetID"].ToString()), drv["SheetCode"].ToString() };
 				P001.M050.F001 frmSetEvent = (P001.M050.F001)ClientUtility.SheetManage.CreateInstance("P001.DLL","P001.M050.F001", obj);
 				if (frmSetEvent != null)
 				{
@@ -887,7 +887,7 @@ namespace P025.M020
 					// auditor.
 					if (Convert.ToInt32(drv["StatusID"].ToString()) == 2)
 					{
-						AddEvent("25020", "其它入库单", drv["SheetID"].ToString(), drv["SheetCode"].ToString(),5, "");
+						AddEvent(SheetCode, "其它入库单", drv["SheetID"].ToString(), drv["SheetCode"].ToString(),5, "");
 						drv["StatusID"] = 0;
 						drv["AuditorID"] = ClientSys.User.UserID;
 						drv["AuditorName"] = ClientSys.User.UserName;
@@ -914,7 +914,7 @@ namespace P025.M020
 					// logs event type 4.
 					if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
 					{
-						AddEvent("25020", "其它入库单", drv["SheetID"].ToString(), drv["SheetCode"].ToString(),4, "");
+						AddEvent(SheetCode, "其它入库单", drv["SheetID"].ToString(), drv["SheetCode"].ToString(),4, "");
 						drv["StatusID"] = 2;
 						drv["AuditorID"] = ClientSys.User.UserID;
 						drv["AuditorName"] = ClientSys.User.UserName;

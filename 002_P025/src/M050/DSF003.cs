@@ -86,6 +86,7 @@ namespace P025.M050
             t1.Columns.Add("RefQuantity", typeof(decimal));
             t1.Columns.Add("UseQuantity", typeof(decimal));
             t1.Columns.Add("IsSelect", typeof(bool));
+            t1.Columns.Add("CostPrice", typeof(decimal));
             t1.Columns["Discount"].DefaultValue = 100m;
             t1.Columns["RefSheetID"].DefaultValue = -1;
             t1.Columns["RefSheetCode"].DefaultValue = "";

@@ -831,7 +831,7 @@ namespace P025.M050
                         newDetail["GCodeCode"] = dt.Rows[i]["GCodeCode"];
                         newDetail["GoodsName"] = dt.Rows[i]["GoodsName"];
                         newDetail["SizeName"] = dt.Rows[i]["GSName"];
-                        newDetail["GoodsCode"] = dt.Rows[i]["GoodsName"];
+                        newDetail["GoodsCode"] = dt.Rows[i]["GoodsCode"];
                         newDetail["Unit"] = dt.Rows[i]["Unit"];
                         newDetail["Price"] = dt.Rows[i]["Price"];
                         newDetail["Discount"] = 100;

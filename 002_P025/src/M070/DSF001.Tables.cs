@@ -62,8 +62,8 @@ namespace P025.M070
             t4.PrimaryKey = new DataColumn[] { t4.Columns["StoID"] };
             Relations.Add(new DataRelation("BMT_MoveAllotSheet_BMT_MoveAllotDetail", new DataColumn[] { t0.Columns["SheetID"] }, new DataColumn[] { t1.Columns["SheetID"] }, false));
             Relations.Add(new DataRelation("BMT_MoveAllotDetail_BMT_MoveAllotDetail_Sto", new DataColumn[] { t1.Columns["SheetID"], t1.Columns["DetailID"] }, new DataColumn[] { t3.Columns["SheetID"], t3.Columns["DetailID"] }, false));
-            // A target storage line is worth its quantity at the discounted price of its detail line.
-            t3.Columns.Add("Amount", typeof(decimal), "Quantity*Parent(BMT_MoveAllotDetail_BMT_MoveAllotDetail_Sto).DiscPrice");
+            // A plain column: an expression over the parent relation cannot be bound in the copy GetChanges() makes of this table alone.
+            t3.Columns.Add("Amount", typeof(decimal));
         }
 
         protected DSF001(SerializationInfo info, StreamingContext context)

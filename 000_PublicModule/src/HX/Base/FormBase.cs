@@ -137,12 +137,67 @@ namespace HX.PublicModule
                 {
                     Text = SheetName;
                 }
+                DropRepeatedPositionChanged();
+                FollowFirstParentRow();
+                FollowItemChanges();
                 LoadForm();
                 SetBarTool();
                 KeepGridLayout();
-                FollowFirstParentRow();
             }
             base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Mono's CurrencyManager raises PositionChanged on every reset of its list (each table a Merge fills, an AcceptChanges)
+        /// though the position stays; .NET raises it on a move only. A handler reading the current sheet's lines (ReadDetail:
+        /// a Merge and an AcceptChanges) would so call itself without end: while it runs, a repeat on the same position is dropped.
+        /// </summary>
+        private void DropRepeatedPositionChanged()
+        {
+            System.Reflection.FieldInfo handlers = typeof(BindingManagerBase).GetField("onPositionChangedHandler", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            for (Type t = GetType(); handlers != null && t != typeof(FormBase).BaseType; t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(this) as BindingSource : null;
+                    CurrencyManager cm = bs == null ? null : bs.CurrencyManager;
+                    EventHandler raise = cm == null ? null : handlers.GetValue(cm) as EventHandler;
+                    if (raise == null)
+                    {
+                        continue;
+                    }
+                    int last = cm.Position;
+                    object lastRow = CurrentRow(cm);
+                    bool raising = false;
+                    handlers.SetValue(cm, (EventHandler)delegate(object sender, EventArgs e)
+                    {
+                        // a reset that leaves the same row current (AcceptChanges) is no move either: a copy form's
+                        // ticked lines would be read again and lose their ticks
+                        if (cm.Position == last && (raising || (lastRow != null && CurrentRow(cm) == lastRow)))
+                        {
+                            return;
+                        }
+                        bool outer = raising;
+                        raising = true;
+                        last = cm.Position;
+                        lastRow = CurrentRow(cm);
+                        try
+                        {
+                            raise(sender, e);
+                        }
+                        finally
+                        {
+                            raising = outer;
+                        }
+                    });
+                }
+            }
+        }
+
+        private static object CurrentRow(CurrencyManager cm)
+        {
+            DataRowView drv = cm.Position >= 0 && cm.Position < cm.Count ? cm.List[cm.Position] as DataRowView : null;
+            return drv == null ? null : drv.Row;
         }
 
         /// <summary>
@@ -174,6 +229,49 @@ namespace HX.PublicModule
                         {
                             parent.ResetBindings(false);
                         }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Mono's CurrencyManager does not push a changed value of the current row (a popup filling ReasonName, the
+        /// sums written into the header) into the bound controls: each BindingSource's bindings read it again then.
+        /// Nor does it move to the first row added after the list was emptied (ds.Clear() then Merge): Current would
+        /// throw; the position goes to the first row, as under .NET.
+        /// </summary>
+        private void FollowItemChanges()
+        {
+            for (Type t = GetType(); t != typeof(FormBase).BaseType; t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(this) as BindingSource : null;
+                    if (bs == null)
+                    {
+                        continue;
+                    }
+                    bs.ListChanged += delegate(object sender, ListChangedEventArgs e)
+                    {
+                        if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == bs.Position)
+                        {
+                            foreach (Binding b in bs.CurrencyManager.Bindings)
+                            {
+                                b.ReadValue();
+                            }
+                        }
+                    };
+                    DataView view = bs.List as DataView;
+                    if (view != null && view.Table != null)
+                    {
+                        // Merge adds the rows without a ListChanged of the view
+                        view.Table.RowChanged += delegate(object sender, DataRowChangeEventArgs e)
+                        {
+                            if (e.Action == DataRowAction.Add && bs.Position < 0 && bs.Count > 0)
+                            {
+                                bs.Position = 0;
+                            }
+                        };
                     }
                 }
             }

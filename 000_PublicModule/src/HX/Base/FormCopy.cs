@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.Windows.Forms;
 
 namespace HX.PublicModule
 {
@@ -19,6 +21,52 @@ namespace HX.PublicModule
 
         public FormCopy()
         {
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!DesignMode)
+            {
+                SkipPositionWithoutRow();
+            }
+        }
+
+        /// <summary>
+        /// Mono's CurrencyManager, on the Reset of an emptied list that now has rows (ds.Clear() then Merge), first reports
+        /// a position change at -1, where Current throws, and then one at the first row: the copy form's PositionChanged
+        /// handlers (which load the lines of the sheet) hear only the second, as under .NET.
+        /// </summary>
+        private void SkipPositionWithoutRow()
+        {
+            const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            System.Reflection.FieldInfo key = typeof(BindingSource).GetField("PositionChangedEvent", any);
+            System.Reflection.PropertyInfo events = typeof(Component).GetProperty("Events", any);
+            if (key == null || events == null)
+            {
+                return;
+            }
+            for (Type t = GetType(); t != typeof(FormBase).BaseType; t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(any | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) && !f.IsStatic ? f.GetValue(this) as BindingSource : null;
+                    EventHandlerList list = bs == null ? null : (EventHandlerList)events.GetValue(bs, null);
+                    EventHandler handlers = list == null ? null : list[key.GetValue(null)] as EventHandler;
+                    if (handlers == null)
+                    {
+                        continue;
+                    }
+                    list.RemoveHandler(key.GetValue(null), handlers);
+                    list.AddHandler(key.GetValue(null), new EventHandler(delegate(object sender, EventArgs e)
+                    {
+                        if (bs.Position >= 0 || bs.Count == 0)
+                        {
+                            handlers(sender, e);
+                        }
+                    }));
+                }
+            }
         }
     }
 }

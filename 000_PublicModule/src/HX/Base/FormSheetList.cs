@@ -81,11 +81,17 @@ namespace HX.PublicModule
         {
             DataTable schema = sheetDs.Tables[headerTable];
             bool withMaker = schema != null && schema.Columns.Contains("MakerID");
+            bool withAuditor = schema != null && schema.Columns.Contains("AuditorName") && schema.Columns.Contains("AuditorID");
             List<object> values = new List<object>();
-            string sql = "select " + headerTable + ".*" + (withMaker ? ", Maker.UserName as MakerName" : "") + " from " + headerTable;
+            string sql = "select " + headerTable + ".*" + (withMaker ? ", Maker.UserName as MakerName" : "")
+                + (withAuditor ? ", Auditor.UserName as AuditorName" : "") + " from " + headerTable;
             if (withMaker)
             {
                 sql += " left join FOT_User Maker on Maker.UserID = " + headerTable + ".MakerID";
+            }
+            if (withAuditor)
+            {
+                sql += " left join FOT_User Auditor on Auditor.UserID = " + headerTable + ".AuditorID";
             }
             sql += " where 1 = 1";
             if (txt_SheetCode.Text.Trim() != "")
@@ -124,6 +130,9 @@ namespace HX.PublicModule
             list.AcceptChanges();
             ds = result;
             bsList.DataSource = list;
+            // Mono's DataGridView maps its columns' DataPropertyName only when its DataSource is set.
+            gv_List.DataSource = null;
+            gv_List.DataSource = bsList;
             gv_List.Columns["colMakerName"].Visible = list.Columns.Contains("MakerName");
             gv_List.Columns["colRemark"].Visible = list.Columns.Contains("Remark");
         }
@@ -147,11 +156,32 @@ namespace HX.PublicModule
             // Emptied first, like the editors' own Clear; the editor's position handlers may read the
             // lines while the header arrives (the typed tables' keys keep a second read from doubling them).
             sheetDs.Clear();
+            // An editor whose ReadHeader adds to the sheets it holds (105020) gets the other listed sheets too, so
+            // 首张/上张/下张/末张 move through the list (their lines are read on the move); FormBillSheetEdit holds one.
+            if (readHeader != null && !(editor is FormBillSheetEdit))
+            {
+                List<DataRow> others = new List<DataRow>();
+                foreach (DataRowView row in bsList)
+                {
+                    if (row.Row != chosen.Row)
+                    {
+                        others.Add(row.Row);
+                    }
+                }
+                sheetDs.Merge(others.ToArray(), false, MissingSchemaAction.Ignore);
+                sheetDs.Tables[headerTable].AcceptChanges();
+            }
             if (readHeader != null)
             {
                 try
                 {
                     readHeader.Invoke(editor, new object[] { sheetID });
+                    // what an editor's (string SheetID) constructor runs after ReadHeader: 25140's 记账审核 button by the location's review rule
+                    MethodInfo checkVerify = editor.GetType().GetMethod("checkVerify", BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null);
+                    if (checkVerify != null)
+                    {
+                        checkVerify.Invoke(editor, null);
+                    }
                 }
                 catch (TargetInvocationException ex)
                 {

@@ -62,7 +62,7 @@ namespace HX.PublicModule
 
         public FormBillEdit()
         {
-            bsDetail = new BindingSource();
+            bsDetail = new DetailBindingSource();
             panelHead = new PanelControl();
             pop_Send = new PopupContainerControl();
             btn_Clear = NewPopupButton("btn_Clear", "清除数据");
@@ -220,6 +220,7 @@ namespace HX.PublicModule
             {
                 return;
             }
+            Dictionary<BindingSource, string> chained = ChainedSources();
             rebinding = true;
             try
             {
@@ -234,7 +235,52 @@ namespace HX.PublicModule
                 rebinding = false;
             }
             bsDetail.ResetBindings(false);
+            // Mono drops the member of a source chained onto the lines while bsDetail's member is set again.
+            foreach (KeyValuePair<BindingSource, string> pair in chained)
+            {
+                if (pair.Key.DataMember != pair.Value)
+                {
+                    pair.Key.DataMember = pair.Value;
+                }
+            }
             RefreshSizeCaption();
+        }
+
+        /// <summary>The form's BindingSources chained onto the lines (DataSource = bsDetail) with their relation member.</summary>
+        private Dictionary<BindingSource, string> ChainedSources()
+        {
+            Dictionary<BindingSource, string> chained = new Dictionary<BindingSource, string>();
+            for (Type t = GetType(); t != typeof(FormBillEdit); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(this) as BindingSource : null;
+                    if (bs != null && bs.DataSource == bsDetail && !string.IsNullOrEmpty(bs.DataMember))
+                    {
+                        chained[bs] = bs.DataMember;
+                    }
+                }
+            }
+            return chained;
+        }
+
+        /// <summary>
+        /// bsDetail: while no header is current, Mono's BindingSource holds an untyped empty list, so a source
+        /// chained onto the lines (DataSource = bsDetail, DataMember = a relation of the detail table, e.g. the
+        /// lines per target storage of 25070) finds no such member; the detail table's properties stand in then.
+        /// </summary>
+        private class DetailBindingSource : BindingSource
+        {
+            public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+            {
+                BindingSource parent = DataSource as BindingSource;
+                DataView view = parent == null ? null : parent.List as DataView;
+                if (!(List is ITypedList) && view != null && view.Table != null && view.Table.ChildRelations.Contains(DataMember))
+                {
+                    return ((ITypedList)view.Table.ChildRelations[DataMember].ChildTable.DefaultView).GetItemProperties(listAccessors);
+                }
+                return base.GetItemProperties(listAccessors);
+            }
         }
 
         #region 读取

@@ -202,7 +202,16 @@ namespace HX.PublicModule
             {
                 txt_SheetCodeControl.ButtonClick += new ButtonPressedEventHandler(txt_SheetCodeControl_ButtonClick);
             }
+            if (icbe_StatusControl != null)
+            {
+                // a form's own status buttons (25120's 取消/撤消取消) only write StatusID: the buttons follow the status shown
+                icbe_StatusControl.EditValueChanged += delegate { SetControl(); };
+            }
             bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
+            if (ds != null && ds.Tables.Contains(MainTableName))
+            {
+                ds.Tables[MainTableName].RowChanged += new DataRowChangeEventHandler(MainTable_RowChanged);
+            }
             WireClick(btn_OK, "btn_OK_Click", new EventHandler(btn_OK_Click));
             WireClick(btn_UndoOK, "btn_UndoOK_Click", new EventHandler(btn_UndoOK_Click));
             WireClick(btn_Print, "btn_Print_Click", new EventHandler(btn_Print_Click));
@@ -383,6 +392,48 @@ namespace HX.PublicModule
                 return Save_Result.Success;
             }
             return base.BaseFormClosing();
+        }
+
+        /// <summary>
+        /// A sheet added beside the new sheet the window opened with, while that one has no lines yet (a copy from
+        /// another sheet, 25150's 单据复制), takes its place: the new sheet and its blank lines go, the added sheet
+        /// becomes current.
+        /// </summary>
+        private void MainTable_RowChanged(object sender, DataRowChangeEventArgs e)
+        {
+            DataRow blank = newSheetRow;
+            if (e.Action != DataRowAction.Add || blank == null || e.Row == blank || blank.RowState != DataRowState.Added
+                || SelectPopup.CurrentRow(bsMain) != blank || blank["SheetID"].ToString() != "-1")
+            {
+                return;
+            }
+            foreach (DataTable table in ds.Tables)
+            {
+                if (table.TableName == MainTableName || !table.Columns.Contains("SheetID"))
+                {
+                    continue;
+                }
+                foreach (DataRow line in table.Select("SheetID = -1"))
+                {
+                    if (line.RowState != DataRowState.Added || !IsBlankLine(line))
+                    {
+                        return;
+                    }
+                }
+            }
+            newSheetRow = null;
+            foreach (DataTable table in ds.Tables)
+            {
+                if (table.TableName != MainTableName && table.Columns.Contains("SheetID"))
+                {
+                    foreach (DataRow line in table.Select("SheetID = -1"))
+                    {
+                        table.Rows.Remove(line);
+                    }
+                }
+            }
+            blank.Table.Rows.Remove(blank);
+            MoveTo(bsMain, e.Row);
         }
 
         /// <summary>True when the only pending change is the blank sheet NewSheet made (and its blank lines).</summary>

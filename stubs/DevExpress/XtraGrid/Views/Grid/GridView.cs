@@ -858,7 +858,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!CanEditColumn(col) || !RaiseShowingEditor()) return;
                 object v = GetRowCellValue(e.RowIndex, col);
                 bool b = v != null && !(v is DBNull) && Convert.ToBoolean(v);
-                SetRowCellValue(e.RowIndex, col, !b);
+                // the in-place check editor's item decides the stored value (QueryValueByCheckState)
+                RepositoryItemCheckEdit ce = col.ColumnEdit as RepositoryItemCheckEdit;
+                SetRowCellValue(e.RowIndex, col, ce == null ? (object)!b : ce.GetValueByCheckState(this, b ? CheckState.Unchecked : CheckState.Checked));
                 g.InvalidateCell(e.ColumnIndex, e.RowIndex);
                 return;
             }
