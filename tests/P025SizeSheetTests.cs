@@ -27,11 +27,6 @@ namespace Tests
             throw new MissingFieldException(name);
         }
 
-        private static void Call(object form, Type declaring, string method)
-        {
-            declaring.GetMethod(method, All | BindingFlags.DeclaredOnly).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         private static void Click(Form form, string button)
         {
             Get<SimpleButton>(form, button).PerformClick();
@@ -209,14 +204,16 @@ namespace Tests
             Forms.Close(f);
         }
 
-        [Fact]
-        public void Issue25110_SendPopup_ImportsFileLinesByBarCodeAndStyleSize()
+        [Theory]
+        [InlineData("25110", "Out")]
+        [InlineData("25120", "In")]
+        public void SendPopup_ImportsFileLinesByBarCodeAndStyleSize(string code, string kind)
         {
             string file = Path.Combine(Path.GetTempPath(), "j11a-import-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(file, "条码\t款号\t尺码\t数量\n69000013\t\t\t2\n\tT10002\tM\t1\nNOPE\t\t\t1\n");
-            P025.M010.F101 f = Forms.Open<P025.M010.F101>("25110");
+            FormBillEdit f = Forms.Open<FormBillEdit>(code);
             Choose(f, "txt_StoName", "S01");
-            Call(f, typeof(FormBillEdit), "btn_SendFromCase_Click");
+            PopupClick(f, "btn_SendFromCase");
             P001.M070.F001 import = ClientSys.User.ParentForm.MdiChildren.OfType<P001.M070.F001>().Last();
             import.LoadFile(file);
             Messages.Clear();
@@ -227,7 +224,7 @@ namespace Tests
             Assert.True(import.IsDisposed);
             Bar(f, "Save");
             string id = ((DataRowView)Get<BindingSource>(f, "bsMain").Current)["SheetID"].ToString();
-            Assert.Equal("1:0|0|2,2:0|1|0", Forms.Scalar("select group_concat(ColorID || ':' || F1 || '|' || F2 || '|' || F3) from (select * from BMT_OtherOutSizeDetail where SheetID = " + id + " order by ColorID)"));
+            Assert.Equal("1:0|0|2,2:0|1|0", Forms.Scalar("select group_concat(ColorID || ':' || F1 || '|' || F2 || '|' || F3) from (select * from BMT_Other" + kind + "SizeDetail where SheetID = " + id + " order by ColorID)"));
             File.Delete(file);
             Forms.Close(f);
         }

@@ -158,7 +158,8 @@ namespace HX.PublicModule
             WireClick(btn_Clear, "btn_Clear_Click", new EventHandler(btn_Clear_Click));
             WireClick(btn_DeleteZero, "btn_DeleteZero_Click", new EventHandler(btn_DeleteZero_Click));
             WireClick(btn_ResetNO, "btn_ResetNO_Click", new EventHandler(btn_ResetNO_Click));
-            WireClick(btn_SendFromCase, "btn_SendFromCase_Click", new EventHandler(btn_SendFromCase_Click));
+            // by the designer's wiring only: 25120 declares an unwired btn_SendFromCase_Click of the non-size tables
+            WireClick(btn_SendFromCase, "", new EventHandler(btn_SendFromCase_Click));
 
             DataTable detail = ds.Tables[DetailTableName];
             if (detail != null)
