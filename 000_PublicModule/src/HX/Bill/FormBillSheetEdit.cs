@@ -92,7 +92,7 @@ namespace HX.PublicModule
             SuspendLayout();
 
             btn_Func.Name = "btn_Func";
-            btn_Func.Location = new Point(299, 11);
+            btn_Func.Location = new Point(299, 6);
             btn_Func.Size = new Size(76, 24);
             btn_Func.TabStop = false;
             btn_Func.Properties.BorderStyle = BorderStyles.NoBorder;
@@ -106,7 +106,8 @@ namespace HX.PublicModule
 
             panelControl2.Name = "panelControl2";
             panelControl2.Dock = DockStyle.Top;
-            panelControl2.Size = new Size(1016, 44);
+            // low enough that the toolbar and this bar end above the first header row of the forms (y 62)
+            panelControl2.Size = new Size(1016, 36);
             panelControl2.Controls.Add(btn_OK);
             panelControl2.Controls.Add(btn_UndoOK);
             panelControl2.Controls.Add(btn_Print);
@@ -141,7 +142,7 @@ namespace HX.PublicModule
             SimpleButton button = new SimpleButton();
             button.Name = name;
             button.Text = text;
-            button.Location = new Point(x, 11);
+            button.Location = new Point(x, 6);
             button.Size = new Size(85, 23);
             button.TabStop = false;
             return button;
