@@ -29,26 +29,10 @@ namespace P025.M070
             t3.Columns.Add("StoCode", typeof(string));
             t3.Columns.Add("StoName", typeof(string));
             t3.Columns.Add("SizeGroupID", typeof(int));
-            t3.Columns.Add("F1", typeof(decimal));
-            t3.Columns.Add("F2", typeof(decimal));
-            t3.Columns.Add("F3", typeof(decimal));
-            t3.Columns.Add("F4", typeof(decimal));
-            t3.Columns.Add("F5", typeof(decimal));
-            t3.Columns.Add("F6", typeof(decimal));
-            t3.Columns.Add("F7", typeof(decimal));
-            t3.Columns.Add("F8", typeof(decimal));
-            t3.Columns.Add("F9", typeof(decimal));
-            t3.Columns.Add("F10", typeof(decimal));
-            t3.Columns.Add("F11", typeof(decimal));
-            t3.Columns.Add("F12", typeof(decimal));
-            t3.Columns.Add("F13", typeof(decimal));
-            t3.Columns.Add("F14", typeof(decimal));
-            t3.Columns.Add("F15", typeof(decimal));
-            t3.Columns.Add("F16", typeof(decimal));
-            t3.Columns.Add("F17", typeof(decimal));
-            t3.Columns.Add("F18", typeof(decimal));
-            t3.Columns.Add("F19", typeof(decimal));
-            t3.Columns.Add("F20", typeof(decimal));
+            for (int i = 1; i <= 20; i++)
+            {
+                t3.Columns.Add("F" + i, typeof(decimal));
+            }
             t3.Columns.Add("Remark", typeof(string));
             t3.Columns.Add("Quantity", typeof(decimal), "isnull(F1, 0)+isnull(F2, 0)+isnull(F3, 0)+isnull(F4, 0)+isnull(F5, 0)+isnull(F6, 0)+isnull(F7, 0)+isnull(F8, 0)+isnull(F9, 0)+isnull(F10, 0)+isnull(F11, 0)+isnull(F12, 0)+isnull(F13, 0)+isnull(F14, 0)+isnull(F15, 0)+isnull(F16, 0)+isnull(F17, 0)+isnull(F18, 0)+isnull(F19, 0)+isnull(F20, 0)");
             t3.PrimaryKey = new DataColumn[] { t3.Columns["SheetID"], t3.Columns["DetailID"], t3.Columns["StoID"] };

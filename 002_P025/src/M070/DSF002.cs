@@ -63,26 +63,10 @@ namespace P025.M070
             t1.Columns.Add("SizeGroupID", typeof(int));
             t1.Columns.Add("SizeName", typeof(string));
             t1.Columns.Add("Unit", typeof(string));
-            t1.Columns.Add("F1", typeof(decimal));
-            t1.Columns.Add("F2", typeof(decimal));
-            t1.Columns.Add("F3", typeof(decimal));
-            t1.Columns.Add("F4", typeof(decimal));
-            t1.Columns.Add("F5", typeof(decimal));
-            t1.Columns.Add("F6", typeof(decimal));
-            t1.Columns.Add("F7", typeof(decimal));
-            t1.Columns.Add("F8", typeof(decimal));
-            t1.Columns.Add("F9", typeof(decimal));
-            t1.Columns.Add("F10", typeof(decimal));
-            t1.Columns.Add("F11", typeof(decimal));
-            t1.Columns.Add("F12", typeof(decimal));
-            t1.Columns.Add("F13", typeof(decimal));
-            t1.Columns.Add("F14", typeof(decimal));
-            t1.Columns.Add("F15", typeof(decimal));
-            t1.Columns.Add("F16", typeof(decimal));
-            t1.Columns.Add("F17", typeof(decimal));
-            t1.Columns.Add("F18", typeof(decimal));
-            t1.Columns.Add("F19", typeof(decimal));
-            t1.Columns.Add("F20", typeof(decimal));
+            for (int i = 1; i <= 20; i++)
+            {
+                t1.Columns.Add("F" + i, typeof(decimal));
+            }
             t1.Columns.Add("Price", typeof(decimal));
             t1.Columns.Add("Discount", typeof(decimal));
             t1.Columns.Add("Remark", typeof(string));
