@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Tests
@@ -40,6 +41,13 @@ namespace Tests
             Seen.Add(string.Join(" ", modal.Controls.Cast<Control>().Select(c => c.Text)) + " " + modal.Text);
             Func<Form, bool> act = answers.Count > 0 ? answers.Dequeue() : (f => { f.DialogResult = DialogResult.OK; return true; });
             act(modal);
+        }
+
+        /// <summary>The text of a message box (Mono draws it and keeps it in msgbox_text; no control holds it), else the form's caption.</summary>
+        public static string Text(Form form)
+        {
+            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return text == null ? form.Text : Convert.ToString(text.GetValue(form));
         }
 
         /// <summary>Forgets what was seen and what was queued.</summary>

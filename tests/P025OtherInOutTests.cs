@@ -53,8 +53,7 @@ namespace Tests
         {
             Dialogs.Answer(f =>
             {
-                FieldInfo text = f.GetType().GetField("msgbox_text", All);
-                Said.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                Said.Add(Dialogs.Text(f));
                 f.DialogResult = result;
                 return true;
             });

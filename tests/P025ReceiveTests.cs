@@ -38,8 +38,7 @@ namespace Tests
         {
             Dialogs.Answer(m =>
             {
-                FieldInfo text = m.GetType().GetField("msgbox_text", All);
-                Messages.Add(text == null ? m.Text : (string)text.GetValue(m));
+                Messages.Add(Dialogs.Text(m));
                 m.DialogResult = result;
                 return true;
             });

@@ -73,8 +73,7 @@ namespace Tests
         {
             Dialogs.Answer(d =>
             {
-                FieldInfo text = d.GetType().GetField("msgbox_text", All);
-                Messages.Add(text != null ? Convert.ToString(text.GetValue(d)) : d.Text);
+                Messages.Add(Dialogs.Text(d));
                 d.DialogResult = result;
                 return true;
             });

@@ -54,8 +54,7 @@ namespace Tests
         {
             Dialogs.Answer(form =>
             {
-                FieldInfo text = form.GetType().GetField("msgbox_text", All);
-                messages.Add(text == null ? form.Text : (string)text.GetValue(form));
+                messages.Add(Dialogs.Text(form));
                 form.DialogResult = result;
                 return true;
             });

@@ -55,8 +55,7 @@ namespace Tests
                 {
                     return true;
                 }
-                FieldInfo text = d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                Messages.Add(text == null ? d.Text : Convert.ToString(text.GetValue(d)));
+                Messages.Add(Dialogs.Text(d));
                 d.DialogResult = result;
                 return true;
             });
