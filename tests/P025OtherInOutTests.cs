@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ClientSys;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -19,16 +20,6 @@ namespace Tests
         public P025OtherInOutTests()
         {
             Said.Clear();
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(field, All | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(field);
         }
 
         private static object Call(object o, string method, params object[] args)

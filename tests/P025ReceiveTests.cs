@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using F001 = P025.M050.F001;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -16,11 +17,6 @@ namespace Tests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private static readonly List<string> Messages = new List<string>();
-
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, All).GetValue(form);
-        }
 
         /// <summary>Runs a handler of the form as its button or menu does.</summary>
         private static void Call(object form, string method, params object[] args)

@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using HX.PublicModule;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -16,16 +17,6 @@ namespace Tests
     public class P025SizeSheetTests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static T Get<T>(object form, string name)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(form);
-            }
-            throw new MissingFieldException(name);
-        }
 
         private static void Click(Form form, string button)
         {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -14,19 +15,6 @@ namespace Tests
     public class P025SizeTransferTests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static T Get<T>(object form, string name)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    return (T)f.GetValue(form);
-                }
-            }
-            throw new MissingFieldException(name);
-        }
 
         private static DataRowView Header(Form f)
         {

@@ -3,6 +3,7 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -11,16 +12,6 @@ namespace Tests
     public class P025TransferTests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static T Get<T>(object target, string name)
-        {
-            for (Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(target);
-            }
-            throw new MissingFieldException(name);
-        }
 
         private static object Call(object target, string method, params object[] args)
         {

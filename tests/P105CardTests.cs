@@ -7,6 +7,7 @@ using ClientSys;
 using DevExpress.XtraGrid.Views.Grid;
 using HX.PublicModule;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -15,16 +16,6 @@ namespace Tests
     public class P105CardTests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
 
         private static object Call(object o, string name, params object[] args)
         {
