@@ -234,7 +234,6 @@ namespace Tests
             Assert.Equal("0", Value("select StatusID from BMT_OtherOutSheet where SheetID=" + id));
             Assert.Equal(before, Stock(1, 15));
 
-            Click(f, "btn_3PLOK");
             Forms.Close(f);
             f = Reopen(f);
             Assert.True(Get<Control>(f, "btn_Cancel").Enabled);
@@ -255,7 +254,7 @@ namespace Tests
             P025.M010.F001 f = NewSheet<P025.M010.F001>("25010", "S04", "O01", "T10001-M", 1);
             Assert.True(Get<Control>(f, "btn_OK").Enabled);
             Assert.False(Get<Control>(f, "btn_UndoOK").Enabled);
-            Assert.False(Get<Control>(f, "btn_Cancel").Enabled);
+            Assert.True(Get<Control>(f, "btn_Cancel").Enabled && Get<Control>(f, "btn_3PL").Enabled);
             Reply(DialogResult.OK);
             Click(f, "btn_OK");
             Assert.False(Get<Control>(f, "btn_OK").Enabled);
@@ -266,6 +265,29 @@ namespace Tests
             AsUser("2", () => guest = Forms.Open<P025.M010.F001>("25010", f.ds, Get<BindingSource>(f, "bsMain")));
             Assert.True(Get<Control>(guest, "btn_UndoOK").Enabled == false && Get<Control>(guest, "btn_Print").Enabled == false);
             Forms.Close(guest);
+            Forms.Close(f);
+        }
+
+        [Fact]
+        public void OtherOut_EnterInAHeaderFieldMovesToTheNextField()
+        {
+            P025.M010.F001 f = Forms.Open<P025.M010.F001>("25010");
+            DevExpress.XtraEditors.TextEdit remark = Get<DevExpress.XtraEditors.TextEdit>(f, "txtConfirmRemark");
+            TypeInto(remark, "abc");
+            Keys last = Keys.None;
+            remark.MaskBox.KeyDown += (o, e) => last = e.KeyCode;
+            // Enter as the message loop hands the keyboard's key-down and character to the focused text box
+            foreach (int message in new[] { 0x100, 0x102 })
+            {
+                Message m = Message.Create(remark.MaskBox.Handle, message, (IntPtr)13, IntPtr.Zero);
+                if (!remark.MaskBox.PreProcessMessage(ref m))
+                {
+                    typeof(Control).GetMethod("WndProc", All).Invoke(remark.MaskBox, new object[] { m });
+                }
+            }
+            Application.DoEvents();
+            // the form turns it into Tab, which comes to the box (the message loop, not Application.DoEvents, moves the focus then)
+            Assert.Equal(Keys.Tab, last);
             Forms.Close(f);
         }
 
@@ -327,6 +349,8 @@ namespace Tests
             Call(import, "btn_Import_Click", null, EventArgs.Empty);
             Assert.Contains(Said, s => s.Contains("导入成功"));
             Assert.Equal("2|85", Value("select cast(Quantity as int) || '|' || cast(OutPrice as int) from BMT_OtherOutDetail where GCodeID=32 and SheetID=" + SheetID(f)));
+            // the header sum is the form's: the lines' OutPrice x Quantity
+            Assert.Equal(Value("select sum(OutPrice * Quantity) from BMT_OtherOutDetail where SheetID=" + SheetID(f)), Value("select Amount from BMT_OtherOutSheet where SheetID=" + SheetID(f)));
             Assert.Equal(2, Lines(f).Length);
             Assert.Equal("0", Value("select count(*) from ImportTable where SheetTypeID=25010"));
 
@@ -559,15 +583,21 @@ namespace Tests
         {
             P025.M020.F001 f = NewSheet<P025.M020.F001>("25020", "S01", "I02", "T10001-S", 2, "T10001-XL", 1);
             string code = Current(f, "bsMain")["SheetCode"].ToString();
+            Forms.Close(f);
+            f = NewSheet<P025.M020.F001>("25020", "S01", "I02", "T10001-M", 1);
             f.Refresh();
             Assert.Equal(-1, SheetID(f));
             Call(f, "SheetCode_ButtonClick", null, null);
             HX.PublicModule.FormSheetList list = User.ParentForm.MdiChildren.OfType<HX.PublicModule.FormSheetList>().Last();
-            Get<TextBox>(list, "txt_SheetCode").Text = code;
-            list.Search();
-            Call(list, "ChooseSheet");
+            // the list holds both sheets (and the other ones of today)
+            BindingSource listed = Get<BindingSource>(list, "bsList");
+            listed.Position = listed.Find("SheetCode", code);
+            Get<Button>(list, "btn_OK").PerformClick();
             Assert.Equal(code, Current(f, "bsMain")["SheetCode"]);
             Assert.Equal(new[] { "T10001-S", "T10001-XL" }, Lines(f).Select(r => r["GCodeCode"].ToString()));
+            Reply(DialogResult.OK);
+            Click(f, "btn_OK");
+            Assert.Equal("1", Value("select StatusID from BMT_OtherInSheet where SheetCode='" + code + "'"));
             f.Clear();
             Assert.Equal(0, f.ds.Tables["BMT_OtherInSheet"].Rows.Count);
             Forms.Close(f);

@@ -86,6 +86,32 @@ namespace Tests
             return f;
         }
 
+        /// <summary>Types a code into a header lookup box and presses Enter there.</summary>
+        private static void Choose(Form f, string box, string code)
+        {
+            TextEdit edit = Get<TextEdit>(f, box);
+            TypeInto(edit, code);
+            typeof(Control).GetMethod("OnKeyDown", All).Invoke(edit, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        [Fact]
+        public void SendBySize_ReasonAndReceivingRegionChosenByTheUserFillTheHeader()
+        {
+            P025.M040.F101 f = Forms.Open<P025.M040.F101>("25140");
+            // the reason's text change sets the send storage lookup while the header's bindings are read again
+            Choose(f, "txt_ReasonName", "M03");
+            Assert.Equal(3, Convert.ToInt32(Header(f)["MovReasonID"]));
+            Assert.NotNull(Get<HX.PublicModule.TextEditEx>(f, "txt_SendStorageName").SDI);
+            Get<CheckEdit>(f, "ce_Send").Checked = true;
+            string said = null;
+            Dialogs.Answer(d => { said = Dialogs.Text(d); d.DialogResult = DialogResult.OK; return true; });
+            Choose(f, "txt_ReceiveLocName", "002");
+            Dialogs.Reset();
+            Assert.Equal(2, Convert.ToInt32(Header(f)["ReceiveLocID"]));
+            Assert.Null(said);
+            Forms.Close(f);
+        }
+
         /// <summary>Opens 25152 from 25150's 单据复制, finds the send by its code and ticks it in the grid as the user does.</summary>
         private static P025.M050.F103 CopyForm(P025.M050.F101 f, string code)
         {

@@ -429,6 +429,7 @@ namespace Tests
             Click(request, "btn_OK");
             Forms.Close(request);
             P025.M040.F001 f = Forms.Open<P025.M040.F001>("25040");
+            long sheets = Count("select count(*) from BMT_MoveSendSheet");
             Click(f, "btn_Copy");
             P025.M040.F003 copy = Child<P025.M040.F003>();
             Get<Control>(copy, "txtSheetID").Text = requestCode;
@@ -441,8 +442,9 @@ namespace Tests
             string id = Convert.ToString(Forms.Scalar("select max(SheetID) from BMT_MoveSendDetail where RefSheetID=" + requestID + " and RefSheetTypeID=25030"));
             Assert.Equal(2L, Count("select count(*) from BMT_MoveSendDetail where SheetID=" + id + " and RefSheetCode='" + requestCode + "'"));
             Assert.Equal(1, Convert.ToInt32(Forms.Scalar("select ReasonID from BMT_MoveSendSheet where SheetID=" + id)));
-            BindingSource bsMain = Get<BindingSource>(f, "bsMain");
-            bsMain.Position = bsMain.Find("SheetID", Convert.ToInt32(id));
+            // the copy takes the place of the blank sheet the form opened with: only the copy is stored, and it is shown
+            Assert.Equal(sheets + 1, Count("select count(*) from BMT_MoveSendSheet"));
+            Assert.Equal(id, Header(f)["SheetID"].ToString());
             Answer(DialogResult.OK);
             Click(f, "btn_OK");
             Assert.Equal(1, Status("BMT_MoveSendSheet", id));
@@ -636,10 +638,12 @@ namespace Tests
             P025.M040.F001 f = Forms.Open<P025.M040.F001>("25040");
             DevExpress.XtraEditors.CheckEdit box = Get<DevExpress.XtraEditors.CheckEdit>(f, "ce_Send");
             Assert.True(box.Enabled);
-            box.Checked = true;
-            Call(f, "ce_Send_Click", box, EventArgs.Empty);
-            box.Checked = false;
-            Call(f, "ce_Send_Click", box, EventArgs.Empty);
+            Pick(f, "pceb_ReasonName", "M01");
+            Pick(f, "pceb_SendStorageName", "S01");
+            // a click on the box: ticked, the sheet goes to the user's own branch and the storages are chosen again
+            Call(box.Controls[0], "OnClick", EventArgs.Empty);
+            Assert.Equal("1|-1", Header(f)["ReceiveLocID"] + "|" + Header(f)["SendStorageID"]);
+            Call(box.Controls[0], "OnClick", EventArgs.Empty);
             Pick(f, "pceb_ReceiveLoc", "002");
             Pick(f, "pceb_ReasonName", "M01");
             Pick(f, "pceb_SendStorageName", "S01");
@@ -653,6 +657,26 @@ namespace Tests
             Forms.Close(f);
         }
     
+        [Fact]
+        public void Request_DropDownsCloseWhenTheirCommandOpensAnotherWindow()
+        {
+            P025.M030.F001 f = Forms.Open<P025.M030.F001>("25030");
+            DevExpress.XtraEditors.PopupContainerEdit send = Get<DevExpress.XtraEditors.PopupContainerEdit>(f, "btn_Send");
+            send.ShowPopup();
+            Click(f, "btn_SendFromCase");
+            Assert.False(send.IsPopupOpen);
+            Forms.Close(Child<P001.M070.F001>());
+            DevExpress.XtraEditors.PopupContainerEdit func = Get<DevExpress.XtraEditors.PopupContainerEdit>(f, "btn_Func");
+            func.ShowPopup();
+            bool open = true;
+            // the question stays on the screen a moment (a round of its message loop) before it is answered
+            Dialogs.Answer(d => { Application.DoEvents(); open = func.IsPopupOpen; d.DialogResult = DialogResult.Cancel; return true; });
+            Click(f, "btn_Cancel");
+            // closed while the question is on the screen
+            Assert.False(open);
+            Forms.Close(f);
+        }
+
         [Fact]
         public void Request_RefreshOffersToSaveThenStartsABlankSheet_ClearEmptiesTheForm()
         {

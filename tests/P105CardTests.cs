@@ -152,6 +152,10 @@ namespace Tests
             Assert.True(closed);
             Assert.Equal("S9401001|300|300|钱八|13994010001|0|1", Forms.Scalar("select SerialNum || '|' || Total || '|' || Balance || '|' || ClientName || '|' || ClientMobile || '|' || StatusID || '|' || TypeID from VC_ValueCard where CardNum='9401001'"));
             Assert.Equal("开卡|300|300|105010", Forms.Scalar("select EventName || '|' || Balance || '|' || AddBalance || '|' || SheetTypeID from VC_ValueCardFundChange where SheetCode='9401001'"));
+            // the dates the form writes as text are stored as every other date: a date filter finds them
+            string today = "'" + DateTime.Today.ToString("yyyy-MM-dd") + "'";
+            Assert.Equal(1L, Convert.ToInt64(Forms.Scalar("select count(*) from VC_ValueCard where CardNum='9401001' and SheetDate >= " + today)));
+            Assert.Equal(1L, Convert.ToInt64(Forms.Scalar("select count(*) from VC_ValueCardFundChange where SheetCode='9401001' and AccDate >= " + today)));
         }
 
         [Fact]
@@ -268,6 +272,17 @@ namespace Tests
             Assert.False(Shown(f, "Save") || Shown(f, "Add") || Shown(f, "Delete"));
             Assert.False(Get<Control>(f, "btn_UndoOK").Enabled);
             Assert.True(Shown(f, "Refresh") && Shown(f, "Print"));
+            Forms.Close(f);
+        }
+
+        [Fact]
+        public void HolderChange_RemarkTypedJustBeforeTheToolbarSaveIsSaved()
+        {
+            AddCard(9408, "9408001");
+            P105.M020.F001 f = SavedHolderSheet("9408001", "13994089999");
+            TypeInto(Get<DevExpress.XtraEditors.TextEdit>(f, "txt_Remark"), "remark two");
+            ClickToolbar(f, "Save");
+            Assert.Equal("remark two", Forms.Scalar("select Remark from VC_ClientInfoModifySheet where SheetID=" + SheetIDOf(f)));
             Forms.Close(f);
         }
 

@@ -24,7 +24,7 @@ namespace Tests
             DataServer.Host.Start(db, port);
             NameValueCollection settings = new NameValueCollection();
             settings["UserID"] = "1";
-            settings["UserName"] = "系统管理员";
+            settings["UserName"] = "管理员";
             settings["LocationID"] = "1";
             settings["LocationCode"] = "001";
             settings["LocationShortName"] = "总部";
@@ -39,6 +39,7 @@ namespace Tests
             main.IsMdiContainer = true;
             ClientSys.User.ParentForm = main;
             main.Show();
+            Start.Program.TakeInputFocus(main);
         }
     }
 

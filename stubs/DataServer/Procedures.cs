@@ -260,8 +260,8 @@ namespace DataServer
                 }
                 foreach (int id in touched)
                 {
-                    db.Execute("update " + s.Header + " set Quantity = (select ifnull(sum(Quantity), 0) from " + s.Detail + " where SheetID=@p0), Amount = (select ifnull(sum(Price * Quantity * ifnull(Discount, 100) / 100.0), 0) from "
-                        + s.Detail + " where SheetID=@p0) where SheetID=@p0", new object[] { id }, tr);
+                    db.Execute("update " + s.Header + " set Quantity = (select ifnull(sum(Quantity), 0) from " + s.Detail + " where SheetID=@p0), Amount = (select ifnull(sum(" + (s.Price ?? "Price")
+                        + " * Quantity), 0) from " + s.Detail + " where SheetID=@p0) where SheetID=@p0", new object[] { id }, tr);
                 }
                 db.Execute("delete from ImportTable where SheetTypeID=@p0 and LocID=@p1 and UserID=@p2; delete from ImportMainTable where SheetTypeID=@p0 and LocID=@p1 and UserID=@p2", key, tr);
                 List<string> ids = touched.ConvertAll(i => i.ToString(CultureInfo.InvariantCulture));

@@ -32,6 +32,7 @@ namespace DataServer
             Top(t);
             Semicolons(t);
             Literals(t);
+            InsertedDates(t);
             return Join(t);
         }
 
@@ -393,6 +394,53 @@ namespace DataServer
                 else if (t[op].Text != "=" && t[op].Text != "<>" && t[op].Text != "!=" && NumberText.IsMatch(inner))
                 {
                     t[i].Text = inner;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A text literal inserted into a *Date column (values (...) or select ...) is written as yyyy-MM-dd HH:mm:ss, as SQL
+        /// Server stores the date it converts it to ('12/14/2026 13:04:59' of a client's DateTime.ToString()).
+        /// </summary>
+        private static void InsertedDates(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!IsWord(t[i], "insert")) continue;
+                int into = Next(t, i);
+                int name = into < 0 ? -1 : Next(t, into);
+                int lp = name < 0 ? -1 : Next(t, name);
+                if (into < 0 || !IsWord(t[into], "into") || lp < 0 || t[lp].Kind != K.LP) continue;
+                int rp = MatchForward(t, lp);
+                List<List<Tok>> columns = SplitArgs(t, lp + 1, rp);
+                int k = Next(t, rp);
+                if (k < 0) continue;
+                List<List<Tok>> values;
+                if (IsWord(t[k], "values") && Next(t, k) >= 0 && t[Next(t, k)].Kind == K.LP)
+                {
+                    values = SplitArgs(t, Next(t, k) + 1, MatchForward(t, Next(t, k)));
+                }
+                else if (IsWord(t[k], "select"))
+                {
+                    int end = k + 1;
+                    for (int d = 0; end < t.Count && !(d == 0 && (IsWord(t[end], "from") || t[end].Kind == K.Semi)); end++)
+                    {
+                        if (t[end].Kind == K.LP) d++;
+                        else if (t[end].Kind == K.RP) d--;
+                    }
+                    values = SplitArgs(t, k + 1, end);
+                }
+                else continue;
+                for (int c = 0; c < columns.Count && c < values.Count; c++)
+                {
+                    Tok value = values[c].Find(x => x.Kind != K.Ws);
+                    string column = string.Join("", columns[c].ConvertAll(x => x.Text)).Trim().TrimEnd(']', '"');
+                    DateTime dt;
+                    if (value != null && value.Kind == K.Str && column.EndsWith("date", StringComparison.OrdinalIgnoreCase)
+                        && Values.TryParseDate(value.Text.Substring(1, value.Text.Length - 2), out dt))
+                    {
+                        value.Text = "'" + dt.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+                    }
                 }
             }
         }

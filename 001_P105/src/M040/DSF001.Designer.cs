@@ -34,14 +34,14 @@ namespace P105.M040
             DataTable cardTypes = AddTable("BRR_CardTypeWelfare",
                 "WelfareID", typeof(int), "TypeID", typeof(int));
             cardTypes.PrimaryKey = new DataColumn[] { cardTypes.Columns["WelfareID"], cardTypes.Columns["TypeID"] };
-            // pick lists of the till and card-type pop-ups; IsSelected / IsVisible exist only here
+            // pick lists of the till and card-type pop-ups; IsSelected / IsVisible exist only here, a loaded row is visible
             AddTable("FOT_Pos",
                 "LocCode", typeof(string), "LocName", typeof(string), "PosID", typeof(int),
                 "PosCode", typeof(string), "PosName", typeof(string), "IsSelected", typeof(bool),
-                "IsVisible", typeof(bool));
+                "IsVisible", typeof(bool)).Columns["IsVisible"].DefaultValue = true;
             AddTable("FCD_CardType",
                 "ID", typeof(int), "Code", typeof(string), "Name", typeof(string), "IsSelected", typeof(bool),
-                "IsVisible", typeof(bool));
+                "IsVisible", typeof(bool)).Columns["IsVisible"].DefaultValue = true;
             this.Relations.Add(new DataRelation("VC_Welfare_VC_WelfareCoupons", welfare.Columns["WelfareID"], coupons.Columns["WelfareID"], false));
         }
 

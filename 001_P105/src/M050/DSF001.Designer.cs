@@ -32,11 +32,11 @@ namespace P105.M050
             DataTable pos = AddTable("BRR_PosCoupons",
                 "CouponsID", typeof(int), "PosID", typeof(int));
             pos.PrimaryKey = new DataColumn[] { pos.Columns["CouponsID"], pos.Columns["PosID"] };
-            // pick list of the till pop-up; IsSelected / IsVisible exist only here
+            // pick list of the till pop-up; IsSelected / IsVisible exist only here, a loaded row is visible
             AddTable("FOT_Pos",
                 "LocCode", typeof(string), "LocName", typeof(string), "PosID", typeof(int),
                 "PosCode", typeof(string), "PosName", typeof(string), "PosSto", typeof(string),
-                "IsSelected", typeof(bool), "IsVisible", typeof(bool));
+                "IsSelected", typeof(bool), "IsVisible", typeof(bool)).Columns["IsVisible"].DefaultValue = true;
             this.Relations.Add(new DataRelation("VC_Coupons_VC_CouponsRang", coupons.Columns["CouponsID"], range.Columns["CouponsID"], false));
         }
 

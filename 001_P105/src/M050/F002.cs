@@ -401,6 +401,7 @@ namespace P105.M050
             {
                 NewSheet();
             }
+			icbe_Status.EditValueChanged += new EventHandler(icbe_Status_EditValueChanged);
 			//界面控件设置
 			SetControl();
 		}

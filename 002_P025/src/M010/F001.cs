@@ -677,11 +677,11 @@ namespace P025.M010
             #endregion
 
             #region 物流
-            // Cancel and logistics notice stay enabled only for states 4, 5 and 6; otherwise they
-            // are switched off.
-            if (!(LogisticsStatusID == 6 ||
+            // Cancel and logistics notice are switched off for states 4, 5 and 6; state 4 turns
+            // them on again below.
+            if (LogisticsStatusID == 6 ||
                  LogisticsStatusID == 5 ||
-                LogisticsStatusID == 4))
+                LogisticsStatusID == 4)
             {
                 this.btn_Cancel.Enabled = false;
                 this.btn_3PL.Enabled = false;

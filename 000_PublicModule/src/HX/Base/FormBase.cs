@@ -78,6 +78,8 @@ namespace HX.PublicModule
         public FormBase()
         {
             CreateImportTables();
+            // the sheets turn Enter into Tab in their own KeyPress handlers, which see their controls' keys only so
+            KeyPreview = true;
 
             barMain.Name = "barMain";
             barMain.Dock = DockStyle.Top;
@@ -140,6 +142,7 @@ namespace HX.PublicModule
                 DropRepeatedPositionChanged();
                 FollowFirstParentRow();
                 FollowItemChanges();
+                FollowAddedSheet();
                 LoadForm();
                 SetBarTool();
                 KeepGridLayout();
@@ -255,7 +258,8 @@ namespace HX.PublicModule
                     {
                         if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == bs.Position)
                         {
-                            foreach (Binding b in bs.CurrencyManager.Bindings)
+                            // a copy: a re-read value's handler may rebind a control of bs (TextEditEx.SDI) meanwhile
+                            foreach (Binding b in new System.Collections.ArrayList(bs.CurrencyManager.Bindings))
                             {
                                 b.ReadValue();
                             }
@@ -273,6 +277,97 @@ namespace HX.PublicModule
                             }
                         };
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// A sheet added beside the blank sheet (SheetID -1) that opening the form made, while that one has only blank lines
+        /// (单据复制 of another sheet), takes its place: the blank sheet and its blank lines go, so that only the added sheet is
+        /// saved, and the added sheet becomes current.
+        /// </summary>
+        private void FollowAddedSheet()
+        {
+            if (ds == null || !ds.Tables.Contains(MainTableName) || !ds.Tables[MainTableName].Columns.Contains("SheetID"))
+            {
+                return;
+            }
+            BindingSource bsMain = null;
+            for (Type t = GetType(); bsMain == null && t != typeof(FormBase).BaseType; t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(this) as BindingSource : null;
+                    if (bs != null && bs.DataSource == ds && bs.DataMember == MainTableName)
+                    {
+                        bsMain = bs;
+                        break;
+                    }
+                }
+            }
+            if (bsMain == null)
+            {
+                return;
+            }
+            ds.Tables[MainTableName].RowChanged += delegate(object sender, DataRowChangeEventArgs e)
+            {
+                DataRow blank = SelectPopup.CurrentRow(bsMain);
+                if (e.Action != DataRowAction.Add || blank == null || e.Row == blank || blank.RowState != DataRowState.Added
+                    || blank["SheetID"].ToString() != "-1")
+                {
+                    return;
+                }
+                foreach (DataTable table in ds.Tables)
+                {
+                    if (table.TableName == MainTableName || !table.Columns.Contains("SheetID"))
+                    {
+                        continue;
+                    }
+                    foreach (DataRow line in table.Select("SheetID = -1"))
+                    {
+                        if (line.RowState != DataRowState.Added || !IsBlankLine(line))
+                        {
+                            return;
+                        }
+                    }
+                }
+                foreach (DataTable table in ds.Tables)
+                {
+                    if (table.TableName != MainTableName && table.Columns.Contains("SheetID"))
+                    {
+                        foreach (DataRow line in table.Select("SheetID = -1"))
+                        {
+                            table.Rows.Remove(line);
+                        }
+                    }
+                }
+                blank.Table.Rows.Remove(blank);
+                MoveTo(bsMain, e.Row);
+            };
+        }
+
+        /// <summary>Is an added row an empty line of the sheet: no goods, no quantity (FormBillEdit: no style, no size quantity).</summary>
+        protected virtual bool IsBlankLine(DataRow row)
+        {
+            DataColumnCollection columns = row.Table.Columns;
+            return row.Table.TableName == DetailTableName && columns.Contains("GCodeID") && columns.Contains("Quantity")
+                && Convert.ToDecimal(row["GCodeID"] is DBNull ? -1 : row["GCodeID"]) <= 0 && Convert.ToDecimal(row["Quantity"] is DBNull ? 0 : row["Quantity"]) == 0;
+        }
+
+        /// <summary>Makes row the current item of bs.</summary>
+        protected static void MoveTo(BindingSource bs, DataRow row)
+        {
+            if (row == null)
+            {
+                return;
+            }
+            for (int i = 0; i < bs.Count; i++)
+            {
+                DataRowView drv = bs[i] as DataRowView;
+                if (drv != null && drv.Row == row)
+                {
+                    bs.Position = i;
+                    return;
                 }
             }
         }
@@ -320,7 +415,7 @@ namespace HX.PublicModule
         private void BarButton_Click(object sender, EventArgs e)
         {
             // Toolbar buttons take no focus: push the value being typed into its binding first.
-            Validate();
+            WriteFocusedValue();
             switch (((ToolStripItem)sender).Name)
             {
                 case "Search": Search(); break;
@@ -337,6 +432,29 @@ namespace HX.PublicModule
                 case "Table": ShowTableSetting(); break;
                 case "Help": MessageBox.Show(SheetName, "帮助", MessageBoxButtons.OK, MessageBoxIcon.Information); break;
                 case "Exit": Close(); break;
+            }
+        }
+
+        /// <summary>
+        /// Writes the value of the focused editor into its bindings, as Validate() does on .NET (Mono does not implement
+        /// ContainerControl.Validate); display-only bindings (DataSourceUpdateMode.Never) stay as they are.
+        /// </summary>
+        private void WriteFocusedValue()
+        {
+            Control focused = ActiveControl;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+            {
+                focused = ((ContainerControl)focused).ActiveControl;
+            }
+            for (Control c = focused; c != null && c != this; c = c.Parent)
+            {
+                foreach (Binding b in c.DataBindings)
+                {
+                    if (b.DataSourceUpdateMode != DataSourceUpdateMode.Never)
+                    {
+                        b.WriteValue();
+                    }
+                }
             }
         }
         #endregion

@@ -156,21 +156,25 @@ namespace HX.PublicModule
             // Emptied first, like the editors' own Clear; the editor's position handlers may read the
             // lines while the header arrives (the typed tables' keys keep a second read from doubling them).
             sheetDs.Clear();
-            // An editor whose ReadHeader adds to the sheets it holds (105020) gets the other listed sheets too, so
-            // 首张/上张/下张/末张 move through the list (their lines are read on the move); FormBillSheetEdit holds one.
+            // An editor whose ReadHeader adds to the sheets it holds (105020) gets the other listed sheets too, in the
+            // list's order, so 首张/上张/下张/末张 move through the list (their lines are read on the move); FormBillSheetEdit holds one.
+            List<DataRow> before = new List<DataRow>(), after = new List<DataRow>();
             if (readHeader != null && !(editor is FormBillSheetEdit))
             {
-                List<DataRow> others = new List<DataRow>();
+                List<DataRow> listed = before;
                 foreach (DataRowView row in bsList)
                 {
-                    if (row.Row != chosen.Row)
+                    if (row.Row == chosen.Row)
                     {
-                        others.Add(row.Row);
+                        listed = after;
+                    }
+                    else
+                    {
+                        listed.Add(row.Row);
                     }
                 }
-                sheetDs.Merge(others.ToArray(), false, MissingSchemaAction.Ignore);
-                sheetDs.Tables[headerTable].AcceptChanges();
             }
+            MergeListed(before);
             if (readHeader != null)
             {
                 try
@@ -193,6 +197,7 @@ namespace HX.PublicModule
                 sheetDs.Merge(new DataRow[] { chosen.Row }, false, MissingSchemaAction.Ignore);
                 sheetDs.Tables[headerTable].AcceptChanges();
             }
+            MergeListed(after);
             for (int i = 0; i < sheetBs.Count; i++)
             {
                 DataRowView row = sheetBs[i] as DataRowView;
@@ -208,6 +213,29 @@ namespace HX.PublicModule
                 editor.Activate();
             }
             Close();
+        }
+
+        /// <summary>
+        /// Merges listed sheets into the editor's DataSet; its header binding hears of them once they are all in: Mono's
+        /// DataView tells of each row while it still indexes it, and an editor reading the lines of the sheet made current
+        /// then (25020, writing the header sums) corrupts the header table's index.
+        /// </summary>
+        private void MergeListed(List<DataRow> rows)
+        {
+            if (rows.Count == 0)
+            {
+                return;
+            }
+            sheetBs.RaiseListChangedEvents = false;
+            try
+            {
+                sheetDs.Merge(rows.ToArray(), false, MissingSchemaAction.Ignore);
+            }
+            finally
+            {
+                sheetBs.RaiseListChangedEvents = true;
+            }
+            sheetBs.ResetBindings(false);
         }
 
         /// <summary>The open window working on the list's DataSet.</summary>

@@ -209,10 +209,6 @@ namespace HX.PublicModule
                 icbe_StatusControl.EditValueChanged += delegate { SetControl(); };
             }
             bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
-            if (ds != null && ds.Tables.Contains(MainTableName))
-            {
-                ds.Tables[MainTableName].RowChanged += new DataRowChangeEventHandler(MainTable_RowChanged);
-            }
             WireClick(btn_OK, "btn_OK_Click", new EventHandler(btn_OK_Click));
             WireClick(btn_UndoOK, "btn_UndoOK_Click", new EventHandler(btn_UndoOK_Click));
             WireClick(btn_Print, "btn_Print_Click", new EventHandler(btn_Print_Click));
@@ -344,24 +340,6 @@ namespace HX.PublicModule
             return null;
         }
 
-        /// <summary>Makes row the current item of bs.</summary>
-        protected static void MoveTo(BindingSource bs, DataRow row)
-        {
-            if (row == null)
-            {
-                return;
-            }
-            for (int i = 0; i < bs.Count; i++)
-            {
-                DataRowView drv = bs[i] as DataRowView;
-                if (drv != null && drv.Row == row)
-                {
-                    bs.Position = i;
-                    return;
-                }
-            }
-        }
-
         /// <summary>Adds a blank sheet (SheetID -1, status 0, maker, location, business date) and makes it current.</summary>
         public override bool NewSheet()
         {
@@ -385,56 +363,18 @@ namespace HX.PublicModule
             return true;
         }
 
-        /// <summary>Closing: a new sheet nobody filled in is dropped without asking.</summary>
+        /// <summary>
+        /// Closing: a new sheet nobody filled in is dropped without asking; so are the changes of a posted or voided sheet,
+        /// which are not written (as the toolbar's 保存 writes only an active sheet).
+        /// </summary>
         public override int BaseFormClosing()
         {
-            if (IsBlankNewSheet())
+            int status = StatusOf(bsMain.Current as DataRowView);
+            if (IsBlankNewSheet() || (status != 0 && status != -1))
             {
                 return Save_Result.Success;
             }
             return base.BaseFormClosing();
-        }
-
-        /// <summary>
-        /// A sheet added beside the new sheet the window opened with, while that one has no lines yet (a copy from
-        /// another sheet, 25150's 单据复制), takes its place: the new sheet and its blank lines go, the added sheet
-        /// becomes current.
-        /// </summary>
-        private void MainTable_RowChanged(object sender, DataRowChangeEventArgs e)
-        {
-            DataRow blank = newSheetRow;
-            if (e.Action != DataRowAction.Add || blank == null || e.Row == blank || blank.RowState != DataRowState.Added
-                || SelectPopup.CurrentRow(bsMain) != blank || blank["SheetID"].ToString() != "-1")
-            {
-                return;
-            }
-            foreach (DataTable table in ds.Tables)
-            {
-                if (table.TableName == MainTableName || !table.Columns.Contains("SheetID"))
-                {
-                    continue;
-                }
-                foreach (DataRow line in table.Select("SheetID = -1"))
-                {
-                    if (line.RowState != DataRowState.Added || !IsBlankLine(line))
-                    {
-                        return;
-                    }
-                }
-            }
-            newSheetRow = null;
-            foreach (DataTable table in ds.Tables)
-            {
-                if (table.TableName != MainTableName && table.Columns.Contains("SheetID"))
-                {
-                    foreach (DataRow line in table.Select("SheetID = -1"))
-                    {
-                        table.Rows.Remove(line);
-                    }
-                }
-            }
-            blank.Table.Rows.Remove(blank);
-            MoveTo(bsMain, e.Row);
         }
 
         /// <summary>True when the only pending change is the blank sheet NewSheet made (and its blank lines).</summary>
@@ -472,12 +412,6 @@ namespace HX.PublicModule
         /// <summary>Drops the empty lines of the current sheet before checks and saving (FormBillEdit).</summary>
         protected virtual void RemoveBlankLines()
         {
-        }
-
-        /// <summary>Is an added row an empty line of the sheet (FormBillEdit: no goods, no quantity).</summary>
-        protected virtual bool IsBlankLine(DataRow row)
-        {
-            return false;
         }
 
         /// <summary>Called by NewSheet after the header row is added (FormBillEdit adds a blank line).</summary>

@@ -182,7 +182,8 @@ namespace HX.PublicModule
                     smi = new SelectModulesInfo("选择商品颜色", "FGD_GoodsColor", ColorSql, ColorWhere, " order by FGD_GoodsColor.Code", ColorShow, ColorRet);
                     break;
             }
-            if (withChange && smi.TableName != "FOT_Storage")
+            // the stock query needs the chosen goods and colour: a storage or location lookup has none
+            if (withChange && (smi.TableName == "FGT_GoodsGroup" || smi.TableName == "FGD_GoodsColor"))
             {
                 smi.ChangedSql = StockSql;
                 smi.ChangedWhereSql = StockWhere;
