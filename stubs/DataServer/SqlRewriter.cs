@@ -388,8 +388,7 @@ namespace DataServer
                     && t[other].Text.TrimEnd(']', '"').EndsWith("date", StringComparison.OrdinalIgnoreCase);
                 if (dateCol)
                 {
-                    DateTime dt;
-                    if (Values.TryParseDate(inner, out dt)) t[i].Text = "'" + dt.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+                    IsoDate(t[i]);
                 }
                 else if (t[op].Text != "=" && t[op].Text != "<>" && t[op].Text != "!=" && NumberText.IsMatch(inner))
                 {
@@ -435,13 +434,21 @@ namespace DataServer
                 {
                     Tok value = values[c].Find(x => x.Kind != K.Ws);
                     string column = string.Join("", columns[c].ConvertAll(x => x.Text)).Trim().TrimEnd(']', '"');
-                    DateTime dt;
-                    if (value != null && value.Kind == K.Str && column.EndsWith("date", StringComparison.OrdinalIgnoreCase)
-                        && Values.TryParseDate(value.Text.Substring(1, value.Text.Length - 2), out dt))
+                    if (value != null && value.Kind == K.Str && column.EndsWith("date", StringComparison.OrdinalIgnoreCase))
                     {
-                        value.Text = "'" + dt.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+                        IsoDate(value);
                     }
                 }
+            }
+        }
+
+        /// <summary>A text literal that reads as a date is written as yyyy-MM-dd HH:mm:ss.</summary>
+        private static void IsoDate(Tok literal)
+        {
+            DateTime dt;
+            if (Values.TryParseDate(literal.Text.Substring(1, literal.Text.Length - 2), out dt))
+            {
+                literal.Text = "'" + dt.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
             }
         }
 

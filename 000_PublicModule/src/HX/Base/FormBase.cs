@@ -158,43 +158,64 @@ namespace HX.PublicModule
         private void DropRepeatedPositionChanged()
         {
             System.Reflection.FieldInfo handlers = typeof(BindingManagerBase).GetField("onPositionChangedHandler", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            for (Type t = GetType(); handlers != null && t != typeof(FormBase).BaseType; t = t.BaseType)
+            if (handlers == null)
+            {
+                return;
+            }
+            foreach (BindingSource bs in FieldBindingSources())
+            {
+                CurrencyManager cm = bs.CurrencyManager;
+                EventHandler raise = cm == null ? null : handlers.GetValue(cm) as EventHandler;
+                if (raise == null)
+                {
+                    continue;
+                }
+                int last = cm.Position;
+                object lastRow = CurrentRow(cm);
+                bool raising = false;
+                handlers.SetValue(cm, (EventHandler)delegate(object sender, EventArgs e)
+                {
+                    // a reset that leaves the same row current (AcceptChanges) is no move either: a copy form's
+                    // ticked lines would be read again and lose their ticks
+                    if (cm.Position == last && (raising || (lastRow != null && CurrentRow(cm) == lastRow)))
+                    {
+                        return;
+                    }
+                    bool outer = raising;
+                    raising = true;
+                    last = cm.Position;
+                    lastRow = CurrentRow(cm);
+                    try
+                    {
+                        raise(sender, e);
+                    }
+                    finally
+                    {
+                        raising = outer;
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// The BindingSources in the fields of the form's classes down to FormBase (only fields of a BindingSource type are
+        /// read: a remoting proxy field (da) cast with 'as' would ask the server).
+        /// </summary>
+        internal List<BindingSource> FieldBindingSources()
+        {
+            List<BindingSource> sources = new List<BindingSource>();
+            for (Type t = GetType(); t != typeof(FormBase).BaseType; t = t.BaseType)
             {
                 foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
                 {
                     BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(this) as BindingSource : null;
-                    CurrencyManager cm = bs == null ? null : bs.CurrencyManager;
-                    EventHandler raise = cm == null ? null : handlers.GetValue(cm) as EventHandler;
-                    if (raise == null)
+                    if (bs != null)
                     {
-                        continue;
+                        sources.Add(bs);
                     }
-                    int last = cm.Position;
-                    object lastRow = CurrentRow(cm);
-                    bool raising = false;
-                    handlers.SetValue(cm, (EventHandler)delegate(object sender, EventArgs e)
-                    {
-                        // a reset that leaves the same row current (AcceptChanges) is no move either: a copy form's
-                        // ticked lines would be read again and lose their ticks
-                        if (cm.Position == last && (raising || (lastRow != null && CurrentRow(cm) == lastRow)))
-                        {
-                            return;
-                        }
-                        bool outer = raising;
-                        raising = true;
-                        last = cm.Position;
-                        lastRow = CurrentRow(cm);
-                        try
-                        {
-                            raise(sender, e);
-                        }
-                        finally
-                        {
-                            raising = outer;
-                        }
-                    });
                 }
             }
+            return sources;
         }
 
         private static object CurrentRow(CurrencyManager cm)
@@ -210,28 +231,23 @@ namespace HX.PublicModule
         private void FollowFirstParentRow()
         {
             List<BindingSource> parents = new List<BindingSource>();
-            for (Type t = GetType(); t != typeof(FormBase).BaseType; t = t.BaseType)
+            foreach (BindingSource child in FieldBindingSources())
             {
-                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                BindingSource parent = child.DataSource as BindingSource;
+                if (parent != null && !string.IsNullOrEmpty(child.DataMember) && !parents.Contains(parent))
                 {
-                    // a remoting proxy field (da) cast with 'as' would ask the server: only BindingSource fields are read
-                    BindingSource child = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(this) as BindingSource : null;
-                    BindingSource parent = child == null ? null : child.DataSource as BindingSource;
-                    if (parent != null && !string.IsNullOrEmpty(child.DataMember) && !parents.Contains(parent))
+                    parents.Add(parent);
+                    parent.ListChanged += delegate(object sender, ListChangedEventArgs e)
                     {
-                        parents.Add(parent);
-                        parent.ListChanged += delegate(object sender, ListChangedEventArgs e)
-                        {
-                            if (e.ListChangedType == ListChangedType.ItemAdded && parent.Count == 1)
-                            {
-                                parent.ResetBindings(false);
-                            }
-                        };
-                        // a row added before the form loaded (NewSheet in InitData) is followed now
-                        if (parent.Count > 0)
+                        if (e.ListChangedType == ListChangedType.ItemAdded && parent.Count == 1)
                         {
                             parent.ResetBindings(false);
                         }
+                    };
+                    // a row added before the form loaded (NewSheet in InitData) is followed now
+                    if (parent.Count > 0)
+                    {
+                        parent.ResetBindings(false);
                     }
                 }
             }
@@ -245,38 +261,30 @@ namespace HX.PublicModule
         /// </summary>
         private void FollowItemChanges()
         {
-            for (Type t = GetType(); t != typeof(FormBase).BaseType; t = t.BaseType)
+            foreach (BindingSource bs in FieldBindingSources())
             {
-                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                bs.ListChanged += delegate(object sender, ListChangedEventArgs e)
                 {
-                    BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(this) as BindingSource : null;
-                    if (bs == null)
+                    if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == bs.Position)
                     {
-                        continue;
-                    }
-                    bs.ListChanged += delegate(object sender, ListChangedEventArgs e)
-                    {
-                        if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == bs.Position)
+                        // a copy: a re-read value's handler may rebind a control of bs (TextEditEx.SDI) meanwhile
+                        foreach (Binding b in new System.Collections.ArrayList(bs.CurrencyManager.Bindings))
                         {
-                            // a copy: a re-read value's handler may rebind a control of bs (TextEditEx.SDI) meanwhile
-                            foreach (Binding b in new System.Collections.ArrayList(bs.CurrencyManager.Bindings))
-                            {
-                                b.ReadValue();
-                            }
+                            b.ReadValue();
+                        }
+                    }
+                };
+                DataView view = bs.List as DataView;
+                if (view != null && view.Table != null)
+                {
+                    // Merge adds the rows without a ListChanged of the view
+                    view.Table.RowChanged += delegate(object sender, DataRowChangeEventArgs e)
+                    {
+                        if (e.Action == DataRowAction.Add && bs.Position < 0 && bs.Count > 0)
+                        {
+                            bs.Position = 0;
                         }
                     };
-                    DataView view = bs.List as DataView;
-                    if (view != null && view.Table != null)
-                    {
-                        // Merge adds the rows without a ListChanged of the view
-                        view.Table.RowChanged += delegate(object sender, DataRowChangeEventArgs e)
-                        {
-                            if (e.Action == DataRowAction.Add && bs.Position < 0 && bs.Count > 0)
-                            {
-                                bs.Position = 0;
-                            }
-                        };
-                    }
                 }
             }
         }
@@ -292,19 +300,7 @@ namespace HX.PublicModule
             {
                 return;
             }
-            BindingSource bsMain = null;
-            for (Type t = GetType(); bsMain == null && t != typeof(FormBase).BaseType; t = t.BaseType)
-            {
-                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
-                {
-                    BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(this) as BindingSource : null;
-                    if (bs != null && bs.DataSource == ds && bs.DataMember == MainTableName)
-                    {
-                        bsMain = bs;
-                        break;
-                    }
-                }
-            }
+            BindingSource bsMain = FieldBindingSources().Find(bs => bs.DataSource == ds && bs.DataMember == MainTableName);
             if (bsMain == null)
             {
                 return;

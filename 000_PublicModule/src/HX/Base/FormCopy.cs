@@ -46,26 +46,22 @@ namespace HX.PublicModule
             {
                 return;
             }
-            for (Type t = GetType(); t != typeof(FormBase).BaseType; t = t.BaseType)
+            foreach (BindingSource bs in FieldBindingSources())
             {
-                foreach (System.Reflection.FieldInfo f in t.GetFields(any | System.Reflection.BindingFlags.DeclaredOnly))
+                EventHandlerList list = (EventHandlerList)events.GetValue(bs, null);
+                EventHandler handlers = list == null ? null : list[key.GetValue(null)] as EventHandler;
+                if (handlers == null)
                 {
-                    BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) && !f.IsStatic ? f.GetValue(this) as BindingSource : null;
-                    EventHandlerList list = bs == null ? null : (EventHandlerList)events.GetValue(bs, null);
-                    EventHandler handlers = list == null ? null : list[key.GetValue(null)] as EventHandler;
-                    if (handlers == null)
-                    {
-                        continue;
-                    }
-                    list.RemoveHandler(key.GetValue(null), handlers);
-                    list.AddHandler(key.GetValue(null), new EventHandler(delegate(object sender, EventArgs e)
-                    {
-                        if (bs.Position >= 0 || bs.Count == 0)
-                        {
-                            handlers(sender, e);
-                        }
-                    }));
+                    continue;
                 }
+                list.RemoveHandler(key.GetValue(null), handlers);
+                list.AddHandler(key.GetValue(null), new EventHandler(delegate(object sender, EventArgs e)
+                {
+                    if (bs.Position >= 0 || bs.Count == 0)
+                    {
+                        handlers(sender, e);
+                    }
+                }));
             }
         }
     }
