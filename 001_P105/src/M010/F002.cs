@@ -156,8 +156,9 @@ namespace P105.M010
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("开卡失败：" + ex.Message);
             }
         }
 
