@@ -669,6 +669,7 @@ namespace P105.M020
             ((System.ComponentModel.ISupportInitialize)(this.gc_Detail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gv_Detail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pceb_Card)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pceb_Type)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl4)).EndInit();
             this.panelControl4.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btn_Func.Properties)).EndInit();
