@@ -690,7 +690,7 @@ namespace P105.M040
         {
             if (ds != null)
             {
-                Save(true);
+                if (Save(true) == Save_Result.SavedFailed) return;
                 ds.Clear();
                 this.NewSheet();//刷新界面
             }
@@ -714,7 +714,7 @@ namespace P105.M040
                     {
                         //产生事件记录
                         AddEvent("105040", "福利包维护单", drv["WelfareID"].ToString(), drv["WelfareCode"].ToString(), 1, "");
-                        Save(false);
+                        if (Save(false) == Save_Result.SavedFailed) return false;
                         // After a successful store the rows are marked unchanged so the next
                         // change check sees nothing pending.
                         ds.AcceptChanges();
