@@ -791,6 +791,8 @@ namespace P105.M045
             this.txt_VCCardNum1.ShowMember = "VCCardNum1";
             this.txt_VCCardNum1.Size = new System.Drawing.Size(180, 21);
             this.txt_VCCardNum1.TabIndex = 4;
+            this.txt_VCCardNum1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_VCCardNum_Enter);
+            this.txt_VCCardNum1.LostFocus += new System.EventHandler(this.txt_VCCardNum_LostFocus);
             // 
             // txt_VCCardNum2
             // 
@@ -801,6 +803,8 @@ namespace P105.M045
             this.txt_VCCardNum2.ShowMember = "VCCardNum2";
             this.txt_VCCardNum2.Size = new System.Drawing.Size(180, 21);
             this.txt_VCCardNum2.TabIndex = 5;
+            this.txt_VCCardNum2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_VCCardNum_Enter);
+            this.txt_VCCardNum2.LostFocus += new System.EventHandler(this.txt_VCCardNum_LostFocus);
             // 
             // txt_VCCardNum3
             // 
@@ -811,6 +815,8 @@ namespace P105.M045
             this.txt_VCCardNum3.ShowMember = "VCCardNum3";
             this.txt_VCCardNum3.Size = new System.Drawing.Size(180, 21);
             this.txt_VCCardNum3.TabIndex = 6;
+            this.txt_VCCardNum3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_VCCardNum_Enter);
+            this.txt_VCCardNum3.LostFocus += new System.EventHandler(this.txt_VCCardNum_LostFocus);
             // 
             // txt_VCCardNum4
             // 
@@ -821,6 +827,8 @@ namespace P105.M045
             this.txt_VCCardNum4.ShowMember = "VCCardNum4";
             this.txt_VCCardNum4.Size = new System.Drawing.Size(180, 21);
             this.txt_VCCardNum4.TabIndex = 7;
+            this.txt_VCCardNum4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_VCCardNum_Enter);
+            this.txt_VCCardNum4.LostFocus += new System.EventHandler(this.txt_VCCardNum_LostFocus);
             // 
             // txt_VCCardNum5
             // 
@@ -831,6 +839,8 @@ namespace P105.M045
             this.txt_VCCardNum5.ShowMember = "VCCardNum5";
             this.txt_VCCardNum5.Size = new System.Drawing.Size(180, 21);
             this.txt_VCCardNum5.TabIndex = 8;
+            this.txt_VCCardNum5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_VCCardNum_Enter);
+            this.txt_VCCardNum5.LostFocus += new System.EventHandler(this.txt_VCCardNum_LostFocus);
             // 
             // label3
             // 
