@@ -27,6 +27,7 @@ namespace DataServer
             if (string.IsNullOrEmpty(sql)) return sql;
             List<Tok> t = Tokenize(sql);
             Basic(t);
+            DateAdd(t);
             t = Tokenize(Join(RewriteConvert(t)));
             Concat(t);
             Top(t);
@@ -199,6 +200,24 @@ namespace DataServer
                 {
                     t.Insert(i + 1, new Tok(K.Ws, " "));
                 }
+            }
+        }
+
+        /// <summary>dateadd(part, n, x) becomes datetime(x, 'n part'); a text date x is written as yyyy-MM-dd HH:mm:ss.</summary>
+        private static void DateAdd(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int lp = Next(t, i);
+                if (!IsWord(t[i], "dateadd") || lp < 0 || t[lp].Kind != K.LP) continue;
+                int rp = MatchForward(t, lp);
+                List<List<Tok>> args = SplitArgs(t, lp + 1, rp);
+                if (args.Count != 3) continue;
+                Tok date = args[2].Find(x => x.Kind != K.Ws);
+                if (date != null && date.Kind == K.Str) IsoDate(date);
+                string text = "datetime(" + Join(args[2]).Trim() + ", (" + Join(args[1]).Trim() + ") || ' " + Join(args[0]).Trim() + "')";
+                t.RemoveRange(i, rp - i + 1);
+                t.Insert(i, new Tok(K.Word, text));
             }
         }
 

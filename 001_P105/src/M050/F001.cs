@@ -123,7 +123,7 @@ namespace P105.M050
                     strSql += " and a.CouponsType='" + IcbeCounponsType.EditValue.ToString().Replace("'", "''") + "'";
                 }
                 //制单时间
-                strSql += " and (a.CreateDate>= '" + deStartDate.Text.Replace("'", "''") + "' and a.CreateDate<= '" + deEndDate.Text.Replace("'", "''") + "')";
+                strSql += " and (a.CreateDate>= '" + deStartDate.Text.Replace("'", "''") + "' and a.CreateDate< DATEADD(day, 1, '" + deEndDate.Text.Replace("'", "''") + "'))";
 
                 if (icbeStatus.EditValue.ToString() != "-1")
                     strSql += " and a.StatusID= '" + icbeStatus.EditValue.ToString().Replace("'", "''") + "'";
@@ -138,8 +138,9 @@ namespace P105.M050
                 ds.Clear();
                 ds.Merge(da.DataSetLoad(User.HostName, MainTableName, strSql));
             }
-            catch
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
