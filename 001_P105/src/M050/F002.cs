@@ -201,7 +201,7 @@ namespace P105.M050
 			InitData();
 			//开始读取
 			this.ReadHeader(CouponsID);
-			
+			SetMode();
 		}
 		//开始读取
 		private void ReadHeader(string CouponsID)
@@ -862,6 +862,11 @@ namespace P105.M050
             // TimeRange 0 means days after receipt, and DayNum must be above 0.
             if (drvMin["TimeRange"].ToString() == "1")
             {
+                if (drvMin["BeginDate"] == DBNull.Value || drvMin["EndDate"] == DBNull.Value)
+                {
+                    MessageBox.Show("起始日期和结束日期不能为空");
+                    return false;
+                }
                 if (System.Convert.ToDateTime(drvMin["BeginDate"]) > System.Convert.ToDateTime(drvMin["EndDate"]))
                 {
                     MessageBox.Show("起始日期不能大于结束日期");
@@ -871,7 +876,7 @@ namespace P105.M050
             }
             else
             {
-                if (System.Convert.ToDecimal(drvMin["DayNum"]) <= 0)
+                if (drvMin["DayNum"] == DBNull.Value || System.Convert.ToDecimal(drvMin["DayNum"]) <= 0)
                 {
                     MessageBox.Show("有效期必须大于零");
                     return false;
