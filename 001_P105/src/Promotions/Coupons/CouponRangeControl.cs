@@ -296,13 +296,13 @@ namespace Promotions.Coupons
                 return false;
             }
 
-            // The filter is set only to build the distinct list of (ShowOrder, TypeID) pairs for
+            // The filter is set only to build the distinct list of TypeID values for
             // this coupon. It is cleared right after so other users of DefaultView see every row.
             ds.Tables["VC_CouponsRang"].DefaultView.RowFilter = "CouponsID = " + drv["CouponsID"].ToString();
-            DataTable dt = ds.Tables["VC_CouponsRang"].DefaultView.ToTable(true, new string[] { "ShowOrder", "TypeID" });
+            DataTable dt = ds.Tables["VC_CouponsRang"].DefaultView.ToTable(true, new string[] { "TypeID" });
             ds.Tables["VC_CouponsRang"].DefaultView.RowFilter = "";
 
-            // Fewer distinct pairs than bound rows means some rows repeat a pair.
+            // Fewer distinct objects than bound rows means some rows repeat an object.
             if (dt.Rows.Count < bsRange.Count)
             {
                 MessageBox.Show( "存在促销对象相同的条目");
