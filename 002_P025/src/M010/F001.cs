@@ -1263,9 +1263,10 @@ namespace P025.M010
                                     }
                                 }
                             }
-                            // All detail rows of the form, for any sheet, are replaced by the
-                            // merged copy of this sheet.
-                            ds.Tables[DetailTableName].Clear();
+                            // The current lines of this sheet are replaced by the merged copy;
+                            // pending deletions and other sheets' lines stay.
+                            foreach (DataRow drOld in ds.Tables[DetailTableName].Select("SheetID=" + dr["SheetID"]))
+                                ds.Tables[DetailTableName].Rows.Remove(drOld);
                             ds.Merge(dsTemp);
                         }
                     }
@@ -2283,6 +2284,7 @@ namespace P025.M010
                     {
                         if (dtRef.Rows.Count != 0)
                         {
+                            bool mainUnchanged = drm.Row.RowState == DataRowState.Unchanged;
                             DataRow[] drs = ds.Tables[DetailTableName].Select("SheetID=" + drm["SheetID"]);
 
                             for (int i = 0; i < drs.Length; i++)
@@ -2294,13 +2296,14 @@ namespace P025.M010
                                 {
                                     // The refreshed balance goes into UseQuantity; lines with no
                                     // balance row keep their old value.
+                                    bool unchanged = dr.RowState == DataRowState.Unchanged;
                                     dr["UseQuantity"] = drUse[0]["BalQuantity"];
+                                    if (unchanged) dr.AcceptChanges();
                                 }
                             }
 
                             // Accepted so refreshing stock does not count as an edit to save.
-                            ds.Tables[DetailTableName].AcceptChanges();
-                            ds.Tables[MainTableName].AcceptChanges();
+                            if (mainUnchanged) drm.Row.AcceptChanges();
 
                         }
                     }
