@@ -221,7 +221,8 @@ namespace P025.M010 {
             ds.Clear();
             ds.Merge(da.LoadDS(User.HostName, "Search_25011", _afield, _avalue));
          }
-         catch {
+         catch (Exception ex) {
+            XtraMessageBox.Show(this, ex.Message, SheetName, MessageBoxButtons.OK, MessageBoxIcon.Error);
          }
       }
       #endregion
