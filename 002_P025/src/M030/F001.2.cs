@@ -908,7 +908,7 @@ namespace P025.M030
                                     // Each duplicated GCodeID is recorded once in a
                                     // comma-separated list, so every goods item is merged only
                                     // once later on.
-                                    if (!strGCodeID.Contains(MyTab.Rows[i]["GCodeID"] + ","))
+                                    if (!("," + strGCodeID).Contains("," + MyTab.Rows[i]["GCodeID"] + ","))
                                     {
                                         strGCodeID += MyTab.Rows[i]["GCodeID"].ToString() + ",";
                                     }
@@ -926,7 +926,7 @@ namespace P025.M030
                                 // Example: lines of 3 and 4 sum to 7. The first matching line
                                 // keeps the total, and the other lines are marked deleted.
                                 object obj = MyTab.Compute("sum(quantity)", "GCodeID=" + strArr[i]);
-                                System.Data.DataRow[] drdet = MyTab.Select("GCodeID=" + strArr[i]);
+                                System.Data.DataRow[] drdet = ds.Tables[DetailTableName].Select("SheetID=" + crow["SheetID"] + " and GCodeID=" + strArr[i]);
                                 for (int j = 0; j < drdet.Length; j++)
                                 {
                                     if (j == 0)
@@ -940,9 +940,7 @@ namespace P025.M030
                                     }
                                 }
                             }
-                            //清空原表，合并取出的内存里的表
-                            ds.Tables[DetailTableName].Clear();
-                            ds.Merge(MyData);
+                            //合并结果已直接写入原表
                         }
                         #endregion
 
