@@ -17,11 +17,11 @@ namespace P025.M030
         /// <param name="dsTemp"></param>
         private void CopySheet(DataSet dsTemp)
         {
+            ArrayList copiedRows = new ArrayList();
             try
             {
                 // The grid is detached while rows are added in bulk and reattached once the copy
-                // ends. On an exception it stays detached, because the catch block does not
-                // reattach it.
+                // ends. On an exception the catch block reattaches it.
                 this.gc_Detail.DataSource = null;
                 
                 DataRow drMain;
@@ -68,6 +68,7 @@ namespace P025.M030
                     drMain["Quantity"] = 0;
                     drMain["Amount"] = 0;
                     ds.Tables[MainTableName].Rows.Add(drMain);
+                    copiedRows.Add(drMain);
                     if (dsTemp.Tables.Contains("BCT_PosRequireDetail"))
                     {
                         //客户端写入表身集合数据
@@ -103,6 +104,7 @@ namespace P025.M030
                             drDetail["RefQuantity"] = 0;
                             drDetail["ShowOrder"] = GetMaxID("ShowOrder", drMain["SheetID"].ToString());
                             ds.Tables[DetailTableName].Rows.Add(drDetail);
+                            copiedRows.Add(drDetail);
                             // Header totals are recomputed from all lines of this sheet after each
                             // line is added, so after the last line they cover the whole sheet. A
                             // requisition with no lines keeps the zero totals set above.
@@ -121,12 +123,17 @@ namespace P025.M030
                     MessageBox.Show("单据复制成功");
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // Any failure discards every pending change and empties the whole dataset,
-                // including sheets that were loaded before the copy.
-                ds.RejectChanges();
-                ds.Clear();
+                // Any failure removes the rows added by this copy that are still unsaved,
+                // keeping sheets and edits that existed before the copy.
+                for (int i = copiedRows.Count - 1; i >= 0; i--)
+                {
+                    DataRow row = (DataRow)copiedRows[i];
+                    if (row.RowState == DataRowState.Added) row.RejectChanges();
+                }
+                this.gc_Detail.DataSource = bsDetail;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -458,13 +465,13 @@ namespace P025.M030
                             {
                                 // Only lines whose GCodeID appears in the result are updated. The
                                 // others keep their old available quantity.
+                                bool unchanged = dr.RowState == DataRowState.Unchanged;
                                 dr["UseQuantity"] = drDetails[0]["BalQuantity"];
+                                if (unchanged) dr.AcceptChanges();
                             }
                         }
-                        // Changes are accepted so the refreshed stock does not mark the sheet as
-                        // modified. This also accepts any other pending edits in these tables.
-                        this.ds.Tables[DetailTableName].AcceptChanges();
-                        this.ds.Tables[MainTableName].AcceptChanges();
+                        // Changes are accepted only on lines that had no pending edits, so the
+                        // refreshed stock does not mark the sheet as modified.
                     }
                 }
             }
