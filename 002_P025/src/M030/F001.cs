@@ -601,8 +601,8 @@ from BMT_MoveRequestSheet
 
         void pceb_ReasonName_QueryResultValue(object sender, DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e)
         {
-            // This returns only when both the value list is empty and there is no current row.
-            if (pceb_ReasonName.ValueList.Count == 0 && bsMain.Current == null) return;
+            // This returns when the value list is empty or there is no current row.
+            if (pceb_ReasonName.ValueList.Count == 0 || bsMain.Current == null) return;
             DataRowView drv = (DataRowView)bsMain.Current;
             string storagetype = "";
             // The transfer flag chooses between the department-limited filters and the plain
