@@ -165,8 +165,10 @@ namespace P025.M030
                 ds.Merge(da.LoadDS(ClientSys.User.HostName, "Search_25031", sqlparas, values));
                 gc.DataSource = bsMain;//绑定表格数据源
             }
-            catch
+            catch (Exception ex)
             {
+                gc.DataSource = bsMain;//绑定表格数据源
+                MessageBox.Show(ex.Message);
             }
         }
 
