@@ -74,10 +74,9 @@ namespace P025.M030
                 // Ticking or unticking a line always marks its request header as selected, so the
                 // header is returned with any chosen line.
                 drs[0]["IsSelect"] = true;
-                DataRow[] drsD = this.ds.Tables[this.DetailTableName].Select("SheetID='" + SheetID + "'");
-                // The focused row handle of the detail grid is used as an index into the rows
-                // found for this request, so both must list the lines in the same order.
-                drsD[this.gv_Detail.FocusedRowHandle]["IsSelect"] = IsSelect;
+                // The focused line of the detail grid is ticked through its own data row, so the
+                // grid's sort or filter does not matter.
+                this.gv_Detail.GetDataRow(this.gv_Detail.FocusedRowHandle)["IsSelect"] = IsSelect;
             }
             catch { }
         }
@@ -112,7 +111,7 @@ namespace P025.M030
                 // RefQuantityTemp is the quantity still open on a line: Quantity minus
                 // RefQuantity, floored at zero. For example, 10 and 4 give 6, and 10 and 12 give
                 // 0.
-                string SearchStr = "SELECT BCT_PosRequireDetail.*,FGT_Goods.GoodsCode,FGR_GoodsGroupSize.SizeCode SizeName,FGT_GoodsCode.Price as Price,FGT_GoodsCode.GCodeCode,FGT_Goods.GoodsName,FGT_Goods.Unit,(case  when BCT_PosRequireDetail.Quantity>BCT_PosRequireDetail.RefQuantity then BCT_PosRequireDetail.Quantity-BCT_PosRequireDetail.RefQuantity else 0 end) as RefQuantityTemp FROM BCT_PosRequireDetail  left join FGT_GoodsCode on BCT_PosRequireDetail.GCodeID = FGT_GoodsCode.GCodeID  left join FGT_Goods on FGT_Goods.GoodsID = FGT_GoodsCode.GoodsID  left join FGR_GoodsGroupSize on FGT_GoodsCode.GSizeID=FGR_GoodsGroupSize.SizeID  left join BCT_PosRequireSheet on BCT_PosRequireSheet.SheetID= '" + drSheet["SheetID"].ToString().Replace("'", "''") + "'";
+                string SearchStr = "SELECT BCT_PosRequireDetail.*,FGT_Goods.GoodsCode,FGR_GoodsGroupSize.SizeCode SizeName,FGT_GoodsCode.Price as Price,FGT_GoodsCode.GCodeCode,FGT_Goods.GoodsName,FGT_Goods.Unit,(case  when BCT_PosRequireDetail.Quantity>BCT_PosRequireDetail.RefQuantity then BCT_PosRequireDetail.Quantity-BCT_PosRequireDetail.RefQuantity else 0 end) as RefQuantityTemp FROM BCT_PosRequireDetail  left join FGT_GoodsCode on BCT_PosRequireDetail.GCodeID = FGT_GoodsCode.GCodeID  left join FGT_Goods on FGT_Goods.GoodsID = FGT_GoodsCode.GoodsID  left join FGR_GoodsGroupSize on FGT_GoodsCode.GSizeID=FGR_GoodsGroupSize.SizeID  left join BCT_PosRequireSheet on BCT_PosRequireSheet.SheetID= '" + drSheet["SheetID"].ToString().Replace("'", "''") + "' where BCT_PosRequireDetail.SheetID= '" + drSheet["SheetID"].ToString().Replace("'", "''") + "'";
                 // The previous request's lines are cleared first; otherwise Merge would keep them
                 // next to the newly loaded ones.
                 ds.Tables["BCT_PosRequireDetail"].Clear();
