@@ -46,7 +46,7 @@ namespace P025.M040
                     // This copies only the current sheet's detail rows into a separate DataSet.
                     // The duplicate merge works on the copy, and the copy is merged back
                     // afterwards. dr is null when there is no current row, so this line throws and
-                    // the empty catch swallows it.
+                    // the catch reports it and stops the save.
                     newDataset.Merge(ds.Tables[DetailTableName].Select("SheetID=" + dr["SheetID"]));        //将of单的数据copy到新表
 
                     // Merging an empty row array creates no table, so a sheet with no detail lines
@@ -76,9 +76,9 @@ namespace P025.M040
                             if (strcount != "1")
                             {
                                 repeatSeq = repeatSeq + dtDetail.Rows[i]["ShowOrder"].ToString() + "、";
-                                // The trailing comma is part of the search so that one ID is not
-                                // matched inside a longer ID that ends with it.
-                                if (!repeatGoodsID.Contains(dtDetail.Rows[i]["GCodeID"] + ","))
+                                // The commas around the ID are part of the search so that one ID is
+                                // not matched inside a longer ID that ends with it.
+                                if (!("," + repeatGoodsID).Contains("," + dtDetail.Rows[i]["GCodeID"] + ","))
                                 {
                                     repeatGoodsID = repeatGoodsID + dtDetail.Rows[i]["GCodeID"].ToString() + ",";
                                 }
@@ -114,15 +114,18 @@ namespace P025.M040
                             }
                         }
 
-                        // This clears the full detail table and replaces it with the merged copy.
-                        // Rows of other sheets are not in the copy, so they are dropped from ds
-                        // here.
-                        ds.Tables[DetailTableName].Clear();
+                        // This removes the current sheet's rows from the detail table and replaces
+                        // them with the merged copy. Rows of other sheets stay in ds.
+                        foreach (DataRow oldRow in ds.Tables[DetailTableName].Select("SheetID=" + dr["SheetID"]))
+                        {
+                            ds.Tables[DetailTableName].Rows.Remove(oldRow);
+                        }
                         // Self-assignment of a cell raises a change notification, which forces the
                         // bound grid to show the merged rows.
                         ds.Merge(newDataset);
                         //强制将detail表的信息显示出来
-                        ds.Tables[DetailTableName].Rows[0][0] = ds.Tables[DetailTableName].Rows[0][0];
+                        DataRow first = ds.Tables[DetailTableName].Select("SheetID=" + dr["SheetID"])[0];
+                        first[0] = first[0];
                     }
                 }
                 #endregion
@@ -131,8 +134,8 @@ namespace P025.M040
                 {
                     // Transfer discount is looked up by the receiving location. A returned value
                     // of 100 means no discount applies, and the lines are left untouched.
-                    // Convert.ToDecimal throws on a non-numeric result; the empty catch below then
-                    // swallows it.
+                    // Convert.ToDecimal throws on a non-numeric result; the catch below then
+                    // reports it and stops the save.
                     string discount=GetDisBookTransfer.GetDiscount(da,dr["ReceiveLocID"].ToString());
 
                     if(Convert.ToDecimal(discount)!=100)
@@ -161,16 +164,17 @@ namespace P025.M040
                 #endregion
 
             }
-            catch{
-                
+            catch (Exception ex){
+                MessageBox.Show(ex.Message);
+                return false;
             }
             finally
             {
                 gc_Detail.DataSource=bsDetail;
             }
             
-            // The base check runs after these adjustments, even when an exception was swallowed
-            // above. The early return at the discount step skips it.
+            // The base check runs after these adjustments. A failure above returns false
+            // before it. The early return at the discount step skips it.
             return base.CheckData();
         }
 
