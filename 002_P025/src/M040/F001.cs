@@ -285,7 +285,7 @@ namespace P025.M040
                 // In transfer mode the receiving storages are limited to those linked to the
                 // receiving location, and sending storages to ones with IsOut = 1; otherwise only
                 // the storage types from the move reason apply.
-                if (drv["IsTransfer"].ToString() == "True")
+                if (drv != null && drv["IsTransfer"].ToString() == "True")
                 {
                     where = " and FOT_Storage.StoID \n" +
                          "            in(select StoID from FOR_LocationStorage where LocID=" + drv["ReceiveLocID"] + ")";
@@ -297,17 +297,16 @@ namespace P025.M040
                     pceb_SendStorageName.PopupTypeStyle = P001.M010.PopupType.ReaseonTypeSendStor;
                     pceb_SendStorageName.WhereString = " and FOT_Storage.StoTypeID=" + drv["FromStoType"] + " and FOT_Storage.IsOut = 1";
                 }
-                else 
+                else if (drv != null)
                 {
                     pceb_ReceiveStorageName.WhereString = " and FOT_Storage.StoTypeID=" + drv["ToStoType"];
                     pceb_ReceiveStorageName.PopupTypeStyle = P001.M010.PopupType.StorageTo;
                     pceb_SendStorageName.PopupTypeStyle = P001.M010.PopupType.StorageFrom;
                     pceb_SendStorageName.WhereString = " and FOT_Storage.StoTypeID=" + drv["FromStoType"];
                 }
-                // IsTransfer is read as text and converted, so a DBNull value makes
-                // Convert.ToBoolean throw; the empty catch below then leaves the filters set so
-                // far and skips the detail load.
-                ce_Send.Checked = Convert.ToBoolean(drv["IsTransfer"].ToString());
+                // IsTransfer is read as text, so a DBNull value or a missing header row counts
+                // as not a transfer and the detail load still runs.
+                ce_Send.Checked = drv != null && drv["IsTransfer"].ToString() == "True";
 				System.Collections.ArrayList alp = new System.Collections.ArrayList();
 				alp.Add(  "@SheetID");
 				System.Collections.ArrayList alv = new System.Collections.ArrayList();
