@@ -241,8 +241,10 @@ namespace P025.M040
                 this.gc.DataSource = bsMain;
                  
             }
-            catch
+            catch (Exception ex)
             {
+                this.gc.DataSource = bsMain;
+                MessageBox.Show(ex.Message);
             }
         }
 
