@@ -201,10 +201,9 @@ namespace P025.M040
                 // the header is included when copying.
                 drs[0]["IsSelect"] = true;
                 //引用单据明细数据改变
-                var drsGds = ds.Tables[DetailTableName].Select("SheetID='" + sheetID + "'");
-                // This indexes the lines found for the sheet by the detail grid's focused row,
-                // which assumes the grid shows them in the same order as Select returns them.
-                drsGds[gv_Detail.FocusedRowHandle]["IsSelect"] = isSelect;
+                // The line is taken from the detail grid's focused row, so the grid's sort or
+                // filter order does not matter.
+                gv_Detail.GetDataRow(gv_Detail.FocusedRowHandle)["IsSelect"] = isSelect;
             }
             catch
             {
@@ -318,13 +317,15 @@ namespace P025.M040
                 // Newest posting date comes first.
                 sql = sql + " order by BMT_MoveRequestSheet.AccDate desc ";
 
-                // Old headers and their lines are cleared first so results from a previous search
-                // don't mix with the new ones.
+                var dsLoaded = da.DataSetLoad(ClientSys.User.HostName, MainTableName, sql);
+                // Old headers and their lines are cleared before merging so results from a previous
+                // search don't mix with the new ones.
                 ds.Clear();
-                ds.Merge(da.DataSetLoad(ClientSys.User.HostName, MainTableName, sql));
+                ds.Merge(dsLoaded);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
