@@ -178,12 +178,14 @@ namespace P025.M040
                     SetControl();
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 // Any failure discards every pending change and clears the dataset, including rows
                 // unrelated to the copy.
                 ds.RejectChanges();
                 ds.Clear();
+                gc_Detail.DataSource = bsDetail;
+                MessageBox.Show(ex.Message);
             }
         }
         private void btn_Discount_Click(object sender, EventArgs e)
@@ -360,6 +362,7 @@ namespace P025.M040
             finally
             {
                 gc_Detail.DataSource = bsDetail;
+                bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
                 bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }
@@ -579,6 +582,7 @@ namespace P025.M040
             finally
             {
                 gc_Detail.DataSource = bsDetail;
+                bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
                 bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }
