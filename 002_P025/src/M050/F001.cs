@@ -304,8 +304,8 @@ namespace P025.M050
                 DataManage.DataExport(ds, "[Search_25050]", inputParam, inputValue);
                 // Loaded rows are marked Unchanged so they are not later treated as new or edited
                 // rows.
-                this.ds.Tables[DetailTableName].AcceptChanges();
-                this.ds.Tables[MainTableName].AcceptChanges();
+                foreach (DataRow dr in this.ds.Tables[DetailTableName].Select("SheetID='" + SheetID + "'")) dr.AcceptChanges();
+                r.Row.AcceptChanges();
             }
             catch
             {
@@ -519,9 +519,8 @@ namespace P025.M050
         }
         private void pceb_ReasonName_QueryResultValue(object sender, QueryResultValueEventArgs e)
         {
-            // This returns only when both the value list is empty and there is no current row. If
-            // only one of them holds, the code goes on.
-            if (pceb_ReasonName.ValueList.Count == 0 && bsMain.Current == null) return;
+            // This returns when the value list is empty or there is no current row.
+            if (pceb_ReasonName.ValueList.Count == 0 || bsMain.Current == null) return;
             DataRowView r = (DataRowView)bsMain.Current;
             if (ce_Send.Checked)
             {
