@@ -218,8 +218,10 @@ namespace P025.M050
                 this.ds.Merge(da.LoadDS(ClientSys.User.HostName, "Search_25051", NameList, ValueList));
                 this.gc.DataSource = this.bsMain;
             }
-            catch
+            catch (Exception ex)
             {
+                this.gc.DataSource = this.bsMain;
+                MessageBox.Show(ex.Message);
             }
         }
 
