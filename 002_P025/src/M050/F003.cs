@@ -160,8 +160,7 @@ namespace P025.M050
                 DataRow[] drMain = ds.Tables[this.MainTableName].Select("SheetID='" + SheetID + "'");
                 drMain[0]["IsSelect"] = true;
 
-                DataRow[] drDetail = ds.Tables[this.DetailTableName].Select("SheetID='" + SheetID + "'");
-                drDetail[gv_Detail.FocusedRowHandle]["IsSelect"] = IsSelect;
+                gv_Detail.GetDataRow(gv_Detail.FocusedRowHandle)["IsSelect"] = IsSelect;
             }
             catch { }
         }
