@@ -344,6 +344,7 @@ namespace P025.M050 {
                                 }),bsDetail,bsMain );
             //显示价格类型
             txt_PriceType.SDI = new SelectDataInfo(SelectPopupType.PriceType, bsMain, "");
+            txt_PriceType.EditValueChanged += new EventHandler(txt_PriceType_EditValueChanged);
             // Read-only here only covers start-up. SetControlEditStatus sets it again from the
             // sheet's edit state.
             txt_SendStorageName.Properties.ReadOnly = true;
@@ -421,8 +422,8 @@ namespace P025.M050 {
             // The checks run in this order and stop at the first failure, so the user sees one
             // message per save attempt.
             DataRowView dv = (DataRowView)bsMain.Current;
-            // IDs are compared as text. Only an exact "0" counts as empty. A null field becomes ""
-            // and passes this check.
+            // IDs are compared as text. An exact "0" counts as empty, and for the receiving storage
+            // and area so does "-1". A null field becomes "" and passes this check.
             if(dv["MovReasonID"].ToString() == "0") {
                 MessageBox.Show("移库原因不能为空");
                 return false;
@@ -431,7 +432,7 @@ namespace P025.M050 {
                 MessageBox.Show("发出仓库不能为空");
                 return false;
             }
-            if(dv["ReceiveStorageID"].ToString() == "0") {
+            if(dv["ReceiveStorageID"].ToString() == "0" || dv["ReceiveStorageID"].ToString() == "-1") {
                 MessageBox.Show("接受仓库不能为空");
                 return false;
             }
@@ -441,7 +442,7 @@ namespace P025.M050 {
                 MessageBox.Show("发货仓库和接收仓库不用一样");
                 return false;
             }
-            if(dv["LocID"].ToString() == "0") {
+            if(dv["LocID"].ToString() == "0" || dv["LocID"].ToString() == "-1") {
                 MessageBox.Show("接受区域不能为空");
                 return false;
             }
@@ -711,11 +712,13 @@ namespace P025.M050 {
                     SetControl();
                 }
             }
-            catch {
+            catch(Exception ex) {
                 // Any failure in the copy discards every pending change and clears all loaded data
                 // from the form, not only the new rows.
                 ds.RejectChanges();
                 ds.Clear();
+                gc_Detail.DataSource = bsDetail;
+                MessageBox.Show("单据复制失败：" + ex.Message);
             }
         }
 
