@@ -114,6 +114,11 @@ namespace P025.M050
                 bool bSelect = (CheckState)(e.CheckState) == CheckState.Checked;
                 string strSheetID = gv_Main.GetDataRow(gv_Main.FocusedRowHandle)["SheetID"].ToString();
 
+                foreach (DataRow dr in this.ds.Tables[this.MainTableName].Select("SheetID<>'" + strSheetID + "'"))
+                    dr["IsSelect"] = false;
+                foreach (DataRow dr in this.ds.Tables[this.DetailTableName].Select("SheetID<>'" + strSheetID + "'"))
+                    dr["IsSelect"] = false;
+
                 DataRow[] drM = this.ds.Tables[this.MainTableName].Select("SheetID='" + strSheetID + "'");
                 // Ticking or unticking a line always marks its parent sheet as selected, so the
                 // copy step finds a main row even when only lines were ticked.
