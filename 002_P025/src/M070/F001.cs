@@ -753,6 +753,7 @@ namespace P025.M070
 
             foreach (System.Data.DataRow row in ds.Tables[DetailTableName].Rows)
             {
+                if (row.RowState == DataRowState.Deleted) continue;
                 DataRow[] rowsDetail = ds.Tables["BMT_MoveAllotDetail_Sto"].Select(string.Format("SheetID={0} and DetailID={1}", row["SheetID"], row["DetailID"]));
                 if (rowsDetail.Length != 0)
                 {
@@ -763,6 +764,7 @@ namespace P025.M070
                 row.SetAdded();
                 foreach (System.Data.DataRow rowSto in ds.Tables["BMT_MoveAllotSheet_Sto"].Rows)
                 {
+                    if (rowSto.RowState == DataRowState.Deleted) continue;
                     DataRow newRow = ds.Tables["BMT_MoveAllotDetail_Sto"].NewRow();
                     InitDataRow(newRow);
 
