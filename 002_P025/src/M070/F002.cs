@@ -178,9 +178,9 @@ namespace P025.M070
                 return false;
             }
 
-            // This takes every row in the detail table, not only the current sheet's rows. With n
+            // This takes only the current sheet's rows in the detail table. With n
             // rows it makes n(n-1)/2 comparisons, e.g. 10 rows give 45.
-            Details = ds.Tables[DetailTableName].Select("1=1");
+            Details = ds.Tables[DetailTableName].Select("SheetID='" + Master["SheetID"].ToString() + "'");
             for (int i = 0; i < Details.Length; i++)
             {
                 for (int j = i + 1; j < Details.Length; j++)
