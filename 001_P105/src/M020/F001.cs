@@ -794,7 +794,7 @@ namespace P105.M020
             {
                 // Pending work is saved before the dataset is emptied and a fresh sheet is
                 // started.
-                Save(true);
+                if (Save(true) == Save_Result.SavedFailed) return;
                 ds.Clear();
                 NewSheet();
             }

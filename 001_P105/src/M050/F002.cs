@@ -773,7 +773,7 @@ namespace P105.M050
         {
             if (ds != null)
             {
-                this.Save(true);
+                if (this.Save(true) == Save_Result.SavedFailed) return;
                 this.ds.Clear();
                 NewSheet();
             }

@@ -1316,7 +1316,7 @@ namespace P025.M010
             if (this.ds != null)
             {
                 // Saves first, then starts a fresh sheet.
-                Save(true);
+                if (Save(true) == Save_Result.SavedFailed) return;
                 this.ds.Clear();
                 NewSheet();
             }

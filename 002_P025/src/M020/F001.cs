@@ -1139,7 +1139,7 @@ namespace P025.M020 {
         public override void Refresh() {
             if (ds != null) {
                 // Pending work is saved before the data is dropped and a blank sheet is started.
-                Save(true);
+                if (Save(true) == Save_Result.SavedFailed) return;
                 ds.Clear();
                 NewSheet();
             }

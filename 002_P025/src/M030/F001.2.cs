@@ -1024,7 +1024,7 @@ namespace P025.M030
                 yollowbl = false;
                 // Saves before clearing, then starts a fresh blank sheet. NewSheet only adds one
                 // because the Clear has just emptied the main table.
-                Save(true);
+                if (Save(true) == Save_Result.SavedFailed) return;
                 ds.Clear();
                 NewSheet();
             }

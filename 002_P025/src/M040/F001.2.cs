@@ -830,7 +830,7 @@ namespace P025.M040
             {
                 // Save(true) runs before the data is cleared. After that a fresh blank sheet is
                 // created and ce_Send is reset.
-                Save(true);
+                if (Save(true) == HX.PublicModule.Save_Result.SavedFailed) return;
                 ds.Clear();
                 NewSheet();
                 ce_Send.Checked = false;

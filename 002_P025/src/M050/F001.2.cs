@@ -705,7 +705,7 @@ namespace P025.M050
 			{
 				// Pending edits are saved before the data set is cleared, then an empty sheet is
 				// prepared again.
-				Save(true);
+				if(Save(true)==Save_Result.SavedFailed) return;
 				ds.Clear();
                 NewSheet();
 				ce_Send.Checked = false;
