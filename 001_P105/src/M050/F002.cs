@@ -796,7 +796,7 @@ namespace P105.M050
                     {
                         //添加修改Event记录
                         AddEvent("105050", "优惠券维护单", drvMin["CouponsID"].ToString(), drvMin["CouponsCode"].ToString(), 1, "");
-                        Save(false);
+                        if (Save(false) == Save_Result.SavedFailed) return false;
                         ds.AcceptChanges();
 
                         if (RefreshFormEvent != null)
