@@ -1234,7 +1234,7 @@ namespace P025.M010
                                 if (tmp != "1")
                                 {
                                     errOrder += dtTemp.Rows[i]["ShowOrder"].ToString() + "、";
-                                    if (!errGCodeID.Contains(dtTemp.Rows[i]["GCodeID"] + ","))
+                                    if (!("," + errGCodeID).Contains("," + dtTemp.Rows[i]["GCodeID"] + ","))
                                     {
                                         errGCodeID += dtTemp.Rows[i]["GCodeID"].ToString() + ",";
                                     }

@@ -987,14 +987,16 @@ namespace P025.M020 {
                                 }
                             }
                         }
-                        // The merge runs on a copy. The live detail table is then emptied and
-                        // refilled from it, so the deleted rows come back as deletions to be
-                        // saved.
-                        ds.Tables[DetailTableName].Clear();
+                        // The merge runs on a copy. This sheet's lines in the live detail table
+                        // are then replaced from it, so the deleted rows come back as deletions to
+                        // be saved; earlier deletions and other sheets' lines stay.
+                        foreach (DataRow drOld in ds.Tables[DetailTableName].Select("SheetID=" + drM["SheetID"]))
+                            ds.Tables[DetailTableName].Rows.Remove(drOld);
                         ds.Merge(dsDetail);
                         // Assigning the first cell to itself raises the table's change events, so
                         // header totals and any bound views pick up the merged rows.
-                        ds.Tables[DetailTableName].Rows[0][0] = ds.Tables[DetailTableName].Rows[0][0];
+                        DataRow first = ds.Tables[DetailTableName].Select("SheetID=" + drM["SheetID"])[0];
+                        first[0] = first[0];
                     }
                 }
             }

@@ -65,7 +65,7 @@ namespace P025.M050
                                 if (sum != "1")
                                 {
                                     gCode = gCode + dtDetail.Rows[j]["ShowOrder"].ToString() + "、";
-                                    if (!gCodeID.Contains(dtDetail.Rows[j]["GCodeID"] + ","))
+                                    if (!("," + gCodeID).Contains("," + dtDetail.Rows[j]["GCodeID"] + ","))
                                     {
                                         gCodeID = gCodeID + dtDetail.Rows[j]["GCodeID"].ToString() + ",";
                                     }
@@ -95,10 +95,12 @@ namespace P025.M050
                                     }
                                 }
                             }
-                            // Clear empties the whole detail table. Merge then brings back the
-                            // merged copy with its row states, so deleted copies stay pending
-                            // deletes for the next save.
-                            ds.Tables[DetailTableName].Clear();
+                            // This sheet's lines are removed from the detail table. Merge then
+                            // brings back the merged copy with its row states, so deleted copies
+                            // stay pending deletes for the next save; earlier deletions and other
+                            // sheets' lines stay.
+                            foreach (DataRow drOld in ds.Tables[DetailTableName].Select("SheetID=" + drv["SheetID"]))
+                                ds.Tables[DetailTableName].Rows.Remove(drOld);
                             ds.Merge(dsCheck);
                         }
                     }
