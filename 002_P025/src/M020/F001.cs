@@ -1000,7 +1000,10 @@ namespace P025.M020 {
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
+                return false;
+            }
             return base.CheckData();
         }
 
