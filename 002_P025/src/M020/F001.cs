@@ -1742,18 +1742,21 @@ namespace P025.M020 {
                     DataTable dtTemp = da.LoadSP(User.HostName, "", "GetUseQuantity", paraName, paraValue);
                     if (dtTemp != null) {
                         if (dtTemp.Rows.Count != 0) {
+                            bool mainUnchanged = drv.Row.RowState == DataRowState.Unchanged;
                             DataRow[] dr = ds.Tables[DetailTableName].Select("SheetID=" + drv["SheetID"]);
                             for (int i = 0; i < dr.Length; i++) {
                                 DataRow drNew = dr[i];
                                 DataRow[] dr1 = dtTemp.Select("GCodeID=" + drNew["GCodeID"]);
                                 if (dr1.Length != 0) {
+                                    bool unchanged = drNew.RowState == DataRowState.Unchanged;
                                     drNew["UseQuantity"] = dr1[0]["BalQuantity"];
+                                    if (unchanged) drNew.AcceptChanges();
                                 }
                             }
-                            // The refreshed UseQuantity values are accepted straight away, so this
-                            // display-only refresh is not treated as an edit to save.
-                            ds.Tables[DetailTableName].AcceptChanges();
-                            ds.Tables[MainTableName].AcceptChanges();
+                            // The refreshed UseQuantity values are accepted straight away on rows
+                            // without pending edits, so this display-only refresh is not treated
+                            // as an edit to save and the pending edits are still saved.
+                            if (mainUnchanged) drv.Row.AcceptChanges();
                         }
                     }
                 }
