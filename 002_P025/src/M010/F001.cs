@@ -217,9 +217,9 @@ namespace P025.M010
                 gc_Detail.DataSource = null;
                 DataManage.DataExport(ds, "[Search_25010]", list, listStr);
                 // Accept the loaded rows so they are not counted as changes and later sent back as
-                // inserts.
-                ds.Tables[DetailTableName].AcceptChanges();
-                ds.Tables[MainTableName].AcceptChanges();
+                // inserts; pending edits of other sheets stay.
+                foreach (DataRow row in ds.Tables[DetailTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables[MainTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
             }
             catch { }
             finally

@@ -198,9 +198,9 @@ namespace P025.M020 {
                 gc_Detail.DataSource = null;
                 DataManage.DataExport(this.ds, "[Search_25020]", paraName, paraValue);
                 // Loaded rows are accepted so they do not count as pending changes and are not
-                // sent back on the next save.
-                this.ds.Tables[DetailTableName].AcceptChanges();
-                this.ds.Tables[MainTableName].AcceptChanges();
+                // sent back on the next save; pending edits of other sheets stay.
+                foreach (DataRow row in this.ds.Tables[DetailTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
+                foreach (DataRow row in this.ds.Tables[MainTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
             }
             catch {
             }

@@ -323,8 +323,8 @@ from BMT_MoveRequestSheet
 
                 //将DataTable中所有行的RowState更改为Unchanged
 
-                ds.Tables[DetailTableName].AcceptChanges();
-                ds.Tables[MainTableName].AcceptChanges();
+                foreach (DataRow row in ds.Tables[DetailTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables[MainTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
             }
             catch { }
             finally

@@ -318,10 +318,10 @@ namespace P025.M040
 				ClientUtility.DataManage.DataExport(ds,"[Search_25040]",alp,alv);
 				
 				
-                // Accepting changes on both tables marks the freshly loaded rows as unchanged, so
-                // they are not treated as edits to save.
-                ds.Tables[DetailTableName].AcceptChanges();
-                ds.Tables[MainTableName].AcceptChanges();
+                // Accepting changes on this sheet's rows marks the freshly loaded rows as unchanged,
+                // so they are not treated as edits to save; pending edits of other sheets stay.
+                foreach (System.Data.DataRow row in ds.Tables[DetailTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
+                foreach (System.Data.DataRow row in ds.Tables[MainTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
             }
             catch { }
             finally

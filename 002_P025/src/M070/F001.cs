@@ -167,10 +167,10 @@ namespace P025.M070
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "BMT_MoveAllotDetail_Sto", strSql));
                 #endregion
 
-                ds.Tables["BMT_MoveAllotSheet_Sto"].AcceptChanges();
-                ds.Tables["BMT_MoveAllotDetail_Sto"].AcceptChanges();
-                ds.Tables[this.DetailTableName].AcceptChanges();
-                ds.Tables[this.MainTableName].AcceptChanges();
+                foreach (DataRow row in ds.Tables["BMT_MoveAllotSheet_Sto"].Select("SheetID=" + SheetID)) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables["BMT_MoveAllotDetail_Sto"].Select("SheetID=" + SheetID)) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables[this.DetailTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables[this.MainTableName].Select("SheetID=" + SheetID)) row.AcceptChanges();
             }
             catch (System.Exception ex)
             {
