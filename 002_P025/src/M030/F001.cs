@@ -307,9 +307,9 @@ from BMT_MoveRequestSheet
                     pceb_SendStorageName.WhereString = " and FOT_Storage.StoTypeID=" + SqlNumber(drv["FromStoType"]);
                 }
 
-                // Convert.ToBoolean on an empty string throws here. The catch then skips the
-                // detail load, and the finally block still rebinds the grid.
-                ce_Send.Checked = Convert.ToBoolean(drv["IsTransfer"].ToString());
+                // IsTransfer is read as text, so a DBNull value counts as not a transfer and the
+                // detail load still runs.
+                ce_Send.Checked = drv["IsTransfer"].ToString() == "True";
                 ArrayList parList = new ArrayList();
                 parList.Add("@SheetID");
                 ArrayList valueList = new ArrayList();
