@@ -87,8 +87,9 @@ namespace P105.M040
                 ds.Merge(da.DataSetLoad(User.HostName, MainTableName, StrSql));
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -162,11 +162,15 @@ namespace P025.M030
                 // to close the WHERE clause. A search always sees only requests of the user's own
                 // location, newest posting date first.
                 SearchStr += " BCT_PosRequireSheet.SheetLocID='" + ClientSys.User.LocationID + "' order by BCT_PosRequireSheet.AccDate desc";
+                DataSet dsLoaded = da.DataSetLoad(ClientSys.User.HostName, "BCT_PosRequireSheet", SearchStr);
                 // This clears both tables, so all ticks and loaded lines are lost on every search.
                 ds.Clear();
-                ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "BCT_PosRequireSheet", SearchStr));
+                ds.Merge(dsLoaded);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         void btn_Cancel_Click(object sender, EventArgs e)
         {

@@ -243,10 +243,14 @@ namespace P025.M050
 
                 strSql += " order by BMT_MoveSendSheet.AccDate desc ";
 
+                DataSet dsLoaded = da.DataSetLoad(ClientSys.User.HostName, MainTableName, strSql);
                 ds.Clear();
-                ds.Merge(da.DataSetLoad(ClientSys.User.HostName, MainTableName, strSql));
+                ds.Merge(dsLoaded);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btn_Cancel_Click(object sender, System.EventArgs e)

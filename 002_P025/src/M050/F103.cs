@@ -238,13 +238,15 @@ namespace P025.M050
                         ClientSys.User.UserID + ")";
                 }
                 sel+=" order by BMT_MoveSendSizeSheet.AccDate desc ";
+                DataSet dsLoaded = da.DataSetLoad(ClientSys.User.HostName, MainTableName, sel);
                 // Clearing first drops old sheets and their merged detail rows before the new
                 // result is merged in.
                 ds.Clear();
-                ds.Merge(da.DataSetLoad(ClientSys.User.HostName, MainTableName, sel));
+                ds.Merge(dsLoaded);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
