@@ -124,11 +124,9 @@ namespace P025.M050
                 // copy step finds a main row even when only lines were ticked.
                 drM[0]["IsSelect"] = true;
 
-                DataRow[] drD = this.ds.Tables[this.DetailTableName].Select("SheetID='" + strSheetID + "'");
-                // This indexes the Select result by the grid's focused row handle, so it relies on
-                // the detail grid showing the sheet's lines in the same order as the table holds
-                // them, unsorted and unfiltered.
-                drD[gv_Detail.FocusedRowHandle]["IsSelect"] = bSelect;
+                // The line is taken from the detail grid's focused row, so the grid's sort or
+                // filter order does not matter.
+                gv_Detail.GetDataRow(gv_Detail.FocusedRowHandle)["IsSelect"] = bSelect;
             }
             catch { }
         }
