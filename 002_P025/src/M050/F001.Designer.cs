@@ -145,10 +145,12 @@ namespace P025.M050
                     ce_Send.Checked = send;
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
                 ds.RejectChanges();
                 ds.Clear();
+                gc_Detail.DataSource = this.bsDetail;
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
