@@ -1865,6 +1865,7 @@ namespace P025.M010
             finally
             {
                 gc_Detail.DataSource = bsDetail;
+                this.bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
                 this.bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }
@@ -2235,6 +2236,7 @@ namespace P025.M010
             finally
             {
                 gc_Detail.DataSource = bsDetail;
+                this.bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
                 this.bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }

@@ -588,6 +588,7 @@ namespace P025.M020
 			finally
 			{
 				gc_Detail.DataSource = bsDetail;
+				bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
 				bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
 			}
 		}
@@ -759,6 +760,7 @@ namespace P025.M020
 			finally
 			{
 				gc_Detail.DataSource = bsDetail;
+				bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
 				bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
 			}
 		}

@@ -330,6 +330,7 @@ namespace P025.M030
             finally
             {
                 this.gc_Detail.DataSource = bsDetail;
+                bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
                 bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }

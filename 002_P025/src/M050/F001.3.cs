@@ -669,6 +669,7 @@ namespace P025.M050
             {
 
                 gc_Detail.DataSource = bsDetail;
+                bsMain.PositionChanged -= new EventHandler(this.bsMain_PositionChanged);
                 bsMain.PositionChanged += new EventHandler(this.bsMain_PositionChanged);
             }
         }
