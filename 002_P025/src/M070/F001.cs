@@ -433,7 +433,7 @@ namespace P025.M070
                 return false;
             }
 
-            rows = ds.Tables["BMT_MoveAllotDetail"].Select("1=1");
+            rows = ds.Tables["BMT_MoveAllotDetail"].Select("SheetID='" + rowv["SheetID"].ToString() + "'");
             for (int i = 0; i < rows.Length; i++) //检验单据明细表
             {
                 for (int j = i + 1; j < rows.Length; j++)
