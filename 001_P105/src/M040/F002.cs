@@ -782,6 +782,11 @@ namespace P105.M040
                 MessageBox.Show("方案名称不能为空");
                 return false;
             }
+            if (drv["BeginDate"] == DBNull.Value || drv["EndDate"] == DBNull.Value)
+            {
+                MessageBox.Show("起始日期和结束日期不能为空");
+                return false;
+            }
             if (Convert.ToDateTime(drv["BeginDate"]) > Convert.ToDateTime(drv["EndDate"]))
             {
                 MessageBox.Show("起始日期不能大于结束日期");
