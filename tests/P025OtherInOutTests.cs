@@ -400,13 +400,34 @@ namespace Tests
             Forms.Execute("update BMT_Stock set YLQuantity = 5 where StoID=1 and GCodeID=13");
             try
             {
+                // a quantity changed and not saved yet is still saved after the refresh
+                Lines(f)[0]["Quantity"] = 7;
                 Click(f, "btnRefUseQuantity");
                 Assert.Equal(Stock(1, 13) - 5, Convert.ToDecimal(Lines(f).Single(r => r["GCodeCode"].ToString() == "T10001-L")["UseQuantity"]));
+                Assert.True(f.Save());
+                Assert.Equal("7", Value("select cast(Quantity as int) from BMT_OtherOutDetail where GCodeID=11 and SheetID=" + SheetID(f)));
             }
             finally
             {
                 Forms.Execute("update BMT_Stock set YLQuantity = 0 where StoID=1 and GCodeID=13");
             }
+            Forms.Close(f);
+        }
+
+        [Fact]
+        public void OtherOut_RepeatedGoodsMergedOnSave_AnEarlierLineDeletionIsSavedToo()
+        {
+            P025.M010.F001 f = NewSheet<P025.M010.F001>("25010", "S01", "O01", "T10001-S", 1, "T10001-M", 1);
+            Get<BindingSource>(f, "bsDetail").Position = 0;
+            Reply(DialogResult.OK);
+            f.Delete();
+            f.Add();
+            TypeCode(f, "T10001-M");
+            Current(f, "bsDetail")["Quantity"] = 2;
+            Reply(DialogResult.OK);
+            Assert.True(f.Save());
+            Assert.Contains(Said, s => s.Contains("的商品重复,系统将自动合并！"));
+            Assert.Equal("12:3", Value("select group_concat(GCodeID || ':' || cast(Quantity as int)) from BMT_OtherOutDetail where SheetID=" + SheetID(f)));
             Forms.Close(f);
         }
 

@@ -226,6 +226,34 @@ namespace Tests
         }
 
         [Fact]
+        public void Editor_ALineAddedBeforeMovingToASheetNotReadYetIsSavedAfterComingBack()
+        {
+            F001 a = NewSheet(1, "T10001-M", 1);
+            F001 b = NewSheet(1, "T10002-M", 1);
+            // both headers handed to one editor, as the browser does; only the shown sheet's lines are read
+            P025.M050.DSF001 ds = new P025.M050.DSF001();
+            ds.Merge(a.ds.Tables["BMT_MoveReceiveSheet"]);
+            ds.Merge(b.ds.Tables["BMT_MoveReceiveSheet"]);
+            BindingSource bs = new BindingSource(ds, "BMT_MoveReceiveSheet");
+            bs.Position = bs.Find("SheetID", Header(a)["SheetID"]);
+            object other = Header(b)["SheetID"];
+            Forms.Close(a);
+            Forms.Close(b);
+            F001 f = Forms.Open<F001>("25050", ds, bs);
+            f.Add();
+            TypeCode(f, 1, "T10002-L", 2);
+            // not saved yet when asked on leaving, nor on coming back
+            Answer(DialogResult.No);
+            Answer(DialogResult.No);
+            f.Next();
+            Assert.Equal(other, Header(f)["SheetID"]);
+            f.Previous();
+            Assert.True(f.Save());
+            Assert.Equal("12,23", Convert.ToString(Db("select group_concat(GCodeID) from (select GCodeID from BMT_MoveReceiveDetail where SheetID=" + Header(f)["SheetID"] + " order by ShowOrder)")));
+            Forms.Close(f);
+        }
+
+        [Fact]
         public void Copy_FromPostedSend_BringsRefLinesAndPostingCountsThem()
         {
             Forms.Execute("insert into BMT_MoveSendSheet (SheetID, SheetCode, SheetDate, AccDate, PeriodDate, MakerID, AuditorID, SheetLocID, SendStorageID, ReceiveStorageID, StatusID, ReasonID, Quantity, Amount, SheetPropertyID, ReceiveLocID, LogisticsStatusID) values (9310, '2612019310', '2026-12-01', '2026-12-01', '2026-12-01', 1, 1, 2, 2, 1, 1, 2, 4, 396, 1, 1, 0)");

@@ -386,6 +386,27 @@ namespace Tests
         }
 
         [Fact]
+        public void MemberChange_EnterInACardBoxTakesOnlyThisLocationsCardsAndAsksBeforeABoundOne()
+        {
+            AddCard(9416, "9416001");
+            AddCard(9417, "9417001");
+            Forms.Execute("update VC_ValueCard set SheetLocID=2 where VCID=9416");
+            Forms.Execute("update VC_ValueCard set CardID=9402 where VCID=9417");
+            P105.M045.F001 f = Forms.Open<P105.M045.F001>("105045");
+            messages.Clear();
+            AnswerMessage();
+            Enter(Get<Control>(f, "txt_VCCardNum1"), "9416001");
+            AnswerMessage(DialogResult.OK);
+            Enter(Get<Control>(f, "txt_VCCardNum2"), "9417001");
+            Assert.Equal(2, messages.Count);
+            Assert.Contains("储值卡卡号有误", messages[0]);
+            Assert.Contains("该储值卡已经绑定的有会员", messages[1]);
+            DataRowView drv = (DataRowView)Get<BindingSource>(f, "bsMain").Current;
+            Assert.Equal("0|9417", drv["VCID1"] + "|" + drv["VCID2"]);
+            Forms.Close(f);
+        }
+
+        [Fact]
         public void MemberChange_SeveralMembersFoundArePickedInTheChooser()
         {
             P105.M045.F001 f = Forms.Open<P105.M045.F001>("105045");
