@@ -591,6 +591,38 @@ namespace P025.M070
                    
                     ResultOK = false;
                 }
+
+                // The lines follow the chosen storages: a storage no longer chosen loses its rows, their
+                // quantities going back to the line, and a newly chosen one gets a row on every line.
+                foreach (DataRow rowSto in ds.Tables["BMT_MoveAllotDetail_Sto"].Select("SheetID = '" + mainRow["SheetID"] + "'"))
+                {
+                    if (ds.Tables["BMT_MoveAllotSheet_Sto"].Rows.Find(new object[] { rowSto["SheetID"], rowSto["StoID"] }) != null) continue;
+                    DataRow row = rowSto.GetParentRow("BMT_MoveAllotDetail_BMT_MoveAllotDetail_Sto");
+                    for (int i = 1; i <= 20 && row != null; i++)
+                    {
+                        if (rowSto["F" + i] != System.DBNull.Value)
+                            row["F" + i] = (row["F" + i] == System.DBNull.Value ? 0 : (decimal)row["F" + i]) + (decimal)rowSto["F" + i];
+                    }
+                    rowSto.Delete();
+                }
+                foreach (DataRow row in ds.Tables[DetailTableName].Select("SheetID = '" + mainRow["SheetID"] + "'"))
+                {
+                    foreach (DataRow rowSheetSto in ds.Tables["BMT_MoveAllotSheet_Sto"].Select("SheetID = '" + mainRow["SheetID"] + "'"))
+                    {
+                        if (ds.Tables["BMT_MoveAllotDetail_Sto"].Rows.Find(new object[] { row["SheetID"], row["DetailID"], rowSheetSto["StoID"] }) != null) continue;
+                        DataRow newRow = ds.Tables["BMT_MoveAllotDetail_Sto"].NewRow();
+                        InitDataRow(newRow);
+
+                        newRow["SheetID"] = row["SheetID"];
+                        newRow["DetailID"] = row["DetailID"];
+                        newRow["SizeGroupID"] = row["SizeGroupID"];
+                        newRow["StoID"] = rowSheetSto["StoID"];
+                        newRow["StoCode"] = rowSheetSto["StoCode"];
+                        newRow["StoName"] = rowSheetSto["StoName"];
+
+                        ds.Tables["BMT_MoveAllotDetail_Sto"].Rows.Add(newRow);
+                    }
+                }
             }
         }
 
