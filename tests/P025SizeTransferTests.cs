@@ -192,6 +192,12 @@ namespace Tests
             Scan(f, "69000012");
             Assert.True(f.Save());
             Assert.Equal(1m, Number("select IsTransfer from BMT_MoveSendSizeSheet where SheetID = " + h["SheetID"]));
+            // choosing the region again clears the receiving storage: the next save, its lines already at the region's discount, refuses it
+            h["ReceiveStorageID"] = -1;
+            Answer(DialogResult.OK);
+            Assert.False(f.Save());
+            Assert.Contains("接收仓库不能为空", Seen());
+            Assert.Equal(2m, Number("select ReceiveStorageID from BMT_MoveSendSizeSheet where SheetID = " + h["SheetID"]));
             Forms.Close(f);
 
             string location = ClientSys.User.LocationID;

@@ -958,12 +958,12 @@ namespace P025.M030
                                 // returns and the failure path.
                                 gc_Detail.DataSource = null;
 
-                                // If every line already carries the transfer discount, the check
-                                // returns true straight away, and base.CheckData is skipped.
+                                // If every line already carries the transfer discount, the lines
+                                // are left as they are and only base.CheckData remains.
                                 int selint = ds.Tables[DetailTableName].Select("SheetID=" + crow["SheetID"] + " and Discount=" + StrDisc).Length;
                                 if (selint == ds.Tables[DetailTableName].Select("SheetID=" + crow["SheetID"]).Length)
                                 {
-                                    return true;
+                                    return base.CheckData();
                                 }
                                 System.Data.DataRow[] drDet = ds.Tables[DetailTableName].Select("SheetID=" + crow["SheetID"]);
                                 for (int i = 0; i < drDet.Length; i++)

@@ -151,7 +151,7 @@ namespace P025.M040
                         // 5 are set to 85.
                         if(icount==(ds.Tables[DetailTableName].Select("SheetID="+dr["SheetID"])).Length)//判断是否需要修改
                         {
-                            return true;
+                            return base.CheckData();
                         }
                         DataRow drow;
                         foreach(DataRow DR in ds.Tables[DetailTableName].Select("SheetID="+dr["SheetID"]))
@@ -174,7 +174,7 @@ namespace P025.M040
             }
             
             // The base check runs after these adjustments. A failure above returns false
-            // before it. The early return at the discount step skips it.
+            // before it. The early return at the discount step runs it too.
             return base.CheckData();
         }
 

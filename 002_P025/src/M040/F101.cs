@@ -427,7 +427,7 @@ namespace P025.M040
                         this.gc_Detail.DataSource = null;
                         if (base.ds.Tables[base.DetailTableName].Select("SheetID=" + rowMain["SheetID"] + " and Discount=" + discostr).Length == base.ds.Tables[base.DetailTableName].Select("SheetID=" + rowMain["SheetID"]).Length) 
                         {                                                  
-                            return true;
+                            return base.CheckData();
                         }
                         DataRow[] drs = base.ds.Tables[base.DetailTableName].Select("SheetID=" + rowMain["SheetID"]);
                         for (int i = 0; i < drs.Length; i++)

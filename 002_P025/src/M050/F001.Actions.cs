@@ -117,11 +117,11 @@ namespace P025.M050
                             // The grid is detached while lines are rewritten. The finally block
                             // always rebinds it, including on the early returns.
                             gc_Detail.DataSource = null;
-                            // If every line of the sheet already carries this discount, the method
-                            // returns true here without reaching base.CheckData.
+                            // If every line of the sheet already carries this discount, the lines
+                            // are left as they are and only base.CheckData remains.
                             if (ds.Tables[DetailTableName].Select("SheetID=" + drv["SheetID"] + " and Discount=" + dCount).Length == ds.Tables[DetailTableName].Select("SheetID=" + drv["SheetID"]).Length)
                             {
-                                return true;
+                                return base.CheckData();
                             }
                             foreach (DataRow ro in ds.Tables[DetailTableName].Select("SheetID=" + drv["SheetID"]))
                             {
@@ -141,8 +141,8 @@ namespace P025.M050
             {
                 gc_Detail.DataSource = bsDetail;
             }
-            // The base checks run only after the merge and discount steps complete without an
-            // early return.
+            // The base checks run after the merge and discount steps; of the early returns, only
+            // the one for a sheet without lines skips them.
             return base.CheckData();
         }
 
