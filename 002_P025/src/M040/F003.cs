@@ -375,8 +375,9 @@ namespace P025.M040
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
